@@ -1,0 +1,31 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+[System.Serializable]
+public partial class shieldAI : MonoBehaviour {
+
+	public IEnumerator fader(System.Object s) {
+		while(true) {
+			while((int)(((float)(shield))) < 100) {
+				shield = ((int)(((float)(shield))) + ((float)(1) * Time.deltaTime));
+				yield return null;
+			}
+			shield = 100;
+			yield return null;
+		}
+	}
+
+	public IEnumerator Main() {
+		StartCoroutine(fader(this));
+		while(true) {
+			if(lastHit > 100) {
+				shield = '0';
+				lastHit = 4;
+			}
+			yield return null;
+			lastHit = (lastHit + ((float)(1) * Time.deltaTime));
+		}
+	}
+
+}

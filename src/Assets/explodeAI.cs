@@ -1,0 +1,91 @@
+[System.Serializable]
+public class explodeAI : UnityEngine.MonoBehaviour {
+	public UnityEngine.Transform explosionBombPrefab;
+
+	public float explosionRadius;
+
+	public float explosionDamage;
+
+	public explodeAI ()
+	{
+		explodeAI _ = this;
+		___initializer();
+	}
+
+	public void Start ()
+	{
+		{
+			int temp_4;
+			temp_4 = GameManager.sel_diff;
+			if (temp_4 == 1)
+			{
+				this.explosionDamage = 40f;
+			}
+			else if (temp_4 == 2)
+			{
+				this.explosionDamage = 60f;
+			}
+			else if (temp_4 == 3)
+			{
+				this.explosionDamage = 80f;
+			}
+			else if (temp_4 == 4)
+			{
+				this.explosionDamage = 100f;
+			}
+			else
+			{
+				this.explosionDamage = 60f;
+			}
+		}
+	}
+
+	public void OnCollisionEnter (UnityEngine.Collision collision)
+	{
+		object contact;
+		contact = null;
+		object hitPoint;
+		hitPoint = null;
+		contact = collision.contacts[((int) (0))];
+		hitPoint = Boo.Lang.Runtime.RuntimeServices.GetProperty(contact, "point");
+		UnityEngine.Object.Instantiate(((UnityEngine.Object) (this.explosionBombPrefab)), new UnityEngine.Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(hitPoint, "x")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.GetProperty(hitPoint, "y"), ((int) (2)))), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(hitPoint, "z"))), UnityEngine.Quaternion.identity);
+		UnityEngine.Collider[] colliders;
+		colliders = UnityEngine.Physics.OverlapSphere(((UnityEngine.Vector3) (hitPoint)), this.explosionRadius);
+		UnityEngine.Collider hit;
+		UnityEngine.Vector3 closestPoint;
+		float distance;
+		float damage;
+		int i;
+		i = 0;
+		UnityEngine.Collider[] tempEnum_6;
+		tempEnum_6 = colliders;
+		while (i < tempEnum_6.Length)
+		{
+			hit = tempEnum_6[i];
+			if (hit.transform.gameObject.name.IndexOf("project") > -1)
+			{
+				closestPoint = hit.ClosestPointOnBounds(((UnityEngine.Vector3) (hitPoint)));
+				distance = UnityEngine.Vector3.Distance(closestPoint, ((UnityEngine.Vector3) (hitPoint)));
+				damage = ((float) (1f - ((float) UnityEngine.Mathf.Clamp01(distance / this.explosionRadius))));
+				damage *= this.explosionDamage;
+				damage = ((float) (UnityEngine.Mathf.Round(damage)));
+				if (hit.transform.gameObject.name.IndexOf("turret") > 1 || hit.transform.gameObject.name.IndexOf("player") > 1)
+				{
+					hit.transform.gameObject.SendMessage("ApplyDamage", ((object) (damage)));
+				}
+			}
+			i++;
+		}
+		UnityEngine.Object.Destroy(((UnityEngine.Object) (this.gameObject)));
+	}
+
+	public void Main ()
+	{
+	}
+
+	internal void ___initializer ()
+	{
+		this.explosionRadius = 180f;
+		this.explosionDamage = 100f;
+	}
+}

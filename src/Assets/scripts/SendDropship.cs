@@ -1,0 +1,178 @@
+[System.Serializable]
+public class SendDropship : UnityEngine.MonoBehaviour {
+	private float yVelocity;
+
+	private object rPosition;
+
+	public object dropTo;
+
+	public object dropFrom;
+
+	public object spheredropTo;
+
+	public UnityEngine.Transform cpuPrefab1;
+
+	public UnityEngine.Transform cpuPrefab2;
+
+	public UnityEngine.Transform cpuPrefab3;
+
+	public UnityEngine.Transform cpuPrefab4;
+
+	public object GameLogicController;
+
+	public UnityEngine.Transform sp;
+
+	public SendDropship ()
+	{
+		SendDropship _ = this;
+		___initializer();
+	}
+
+	public CompilerGenerated.drop___generator179 drop ()
+	{
+		return new CompilerGenerated.drop___generator179(this);
+	}
+
+	public void getYcast ()
+	{
+		UnityEngine.RaycastHit hit;
+		hit = default(UnityEngine.RaycastHit);
+		UnityEngine.Vector3 dropCast = default(UnityEngine.Vector3);
+		dropCast = new UnityEngine.Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(dropFrom, "x")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(dropTo, "y")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(dropFrom, "z")));
+		int t;
+		t = 0;
+		int t2;
+		t2 = 0;
+		int dx;
+		dx = 0;
+		int dz;
+		dz = 0;
+		bool done;
+		done = false;
+		UnityEngine.Vector3 desiredUp;
+		desiredUp = this.transform.TransformDirection(UnityEngine.Vector3.up);
+		int angle;
+		angle = 90;
+		int count;
+		count = 1;
+		while (!(done))
+		if (UnityEngine.Physics.Raycast(dropCast, UnityEngine.Vector3.down, out hit, ((float) (250))))
+		{
+			angle = ((int) (UnityEngine.Vector3.Angle(hit.normal, desiredUp)));
+			if (angle < 33 && hit.transform.gameObject.name.IndexOf("GameT") > -1)
+			{
+				done = true;
+			}
+			else
+			{
+				count = checked(count + 1);
+				t = UnityEngine.Random.Range(1, 10);
+				t2 = UnityEngine.Random.Range(1, 10);
+				if (t2 < 6)
+				{
+					if (t < 6)
+					{
+						dx = checked(dx - 2);
+					}
+					else
+					{
+						dz = checked(dz - 2);
+					}
+				}
+				else if (t < 6)
+				{
+					dx = checked(dx + 2);
+				}
+				else
+				{
+					dz = checked(dz + 2);
+				}
+				dropCast = new UnityEngine.Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.GetProperty(dropFrom, "x"), dx)), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(dropTo, "y")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.GetProperty(dropFrom, "z"), dz)));
+			}
+		}
+		rPosition = new UnityEngine.Vector3(hit.point.x, hit.point.y, hit.point.z);
+	}
+
+	public void RandomTowerPlacement (object id)
+	{
+		SendDropship _ = this;
+		object cpu;
+		cpu = null;
+		cpu = UnityEngine.Object.Instantiate(((UnityEngine.Object) (_.ReturnEnemy())), new UnityEngine.Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(_.rPosition, "x")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(_.rPosition, "y")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(_.rPosition, "z"))), UnityEngine.Quaternion.identity);
+		GameManager.enemiesFought = checked(GameManager.enemiesFought + 1);
+		Boo.Lang.Runtime.RuntimeServices.SetProperty(cpu, "name", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "cpuTurret", id));
+		GameManager.cpuTurretTable.Add(Boo.Lang.Runtime.RuntimeServices.GetProperty(cpu, "name"), "");
+		UnityScript.Lang.UnityRuntimeServices.Invoke(_.GameLogicController, "SendMessage", new object[] {"TurretHUDDisplay"}, typeof(UnityEngine.MonoBehaviour));
+		object cpuAI;
+		cpuAI = UnityScript.Lang.UnityRuntimeServices.Invoke(cpu, "GetComponent", new object[] {typeof(CPUTurretAI)}, typeof(UnityEngine.MonoBehaviour));
+		UnityScript.Lang.UnityRuntimeServices.Invoke(cpuAI, "StoreHuntTime", new object[] {1}, typeof(UnityEngine.MonoBehaviour));
+		if (!(GameManager.playerDead))
+		{
+			int t;
+			t = UnityEngine.Random.Range(1, 10);
+			if (t < 6)
+			{
+				GameManager.selectPlayer = true;
+			}
+			else
+			{
+				GameManager.selectPlayer = false;
+			}
+			if (GameManager.selectPlayer)
+			{
+				UnityScript.Lang.UnityRuntimeServices.Invoke(cpuAI, "SetTargetSelectState", new object[] {"player"}, typeof(UnityEngine.MonoBehaviour));
+			}
+			else
+			{
+				UnityScript.Lang.UnityRuntimeServices.Invoke(cpuAI, "SetTargetSelectState", new object[] {""}, typeof(UnityEngine.MonoBehaviour));
+			}
+		}
+		else
+		{
+			UnityScript.Lang.UnityRuntimeServices.Invoke(cpuAI, "SetTargetSelectState", new object[] {""}, typeof(UnityEngine.MonoBehaviour));
+		}
+	}
+
+	public UnityEngine.Transform ReturnEnemy ()
+	{
+		int r;
+		r = UnityEngine.Random.Range(1, 5);
+		int temp_1;
+		temp_1 = r;
+		if (temp_1 == 1)
+		{
+			return this.cpuPrefab1;
+		}
+		else if (temp_1 == 2)
+		{
+			return this.cpuPrefab2;
+		}
+		else if (temp_1 == 3)
+		{
+			return this.cpuPrefab3;
+		}
+		else if (temp_1 == 4)
+		{
+			return this.cpuPrefab4;
+		}
+		else
+		{
+			return this.cpuPrefab2;
+		}
+	}
+
+	public CompilerGenerated.Main___generator180 Main ()
+	{
+		return new CompilerGenerated.Main___generator180(this);
+	}
+
+	internal void ___initializer ()
+	{
+		this.yVelocity = 0f;
+	}
+
+	internal object ___rPosition ()
+	{
+		return this.rPosition;
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class StartSound : MonoBehaviour
+{
+	public void PlayNow() => audio.Play();
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,95 @@
+using UnityEngine;
+using UnityScript.Lang;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+
+[System.Serializable]
+public class GO_Mblur : MonoBehaviour
+{
+	public Texture2D item0;
+	public Texture2D item1;
+	public Transform item;
+	
+	Texture2D itemFade;
+	bool fading = false;
+	
+	// Use this for initialization
+	public void Start () {	
+		int i = (int)GameManager.go_motionblur;
+		if(i==0)item.guiTexture.texture = item0;
+		else if(i==1)item.guiTexture.texture = item1;
+		
+		itemFade = (Texture2D)item.guiTexture.texture;
+	}
+	
+	public void OnMouseUp(){	
+		if(GameManager.instance.can_sfx()){ 
+			item.audio.Play();
+		}	
+		
+		if(((Object)this).name=="menu_arrow_left5_off"){	
+			GameManager.go_motionblur = GameManager.go_motionblur -1;
+		}
+		if(((Object)this).name=="menu_arrow_right5_off"){	
+			GameManager.go_motionblur = GameManager.go_motionblur +1;
+		}	
+		
+		if (GameManager.go_motionblur > 1) GameManager.go_motionblur = 0;
+		if(GameManager.go_motionblur < 0) GameManager.go_motionblur = 1;	
+		
+		int i = (int)GameManager.go_motionblur;
+		if(i==0)item.guiTexture.texture = item0;
+		else if(i==1)item.guiTexture.texture = item1;
+		
+		PlayerPrefs.SetInt("go_motionblur", GameManager.go_motionblur);
+		
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+		
+		if(fading)
+		{
+			fade(item.guiTexture, itemFade);
+		}
+	}
+	public void fade(object item, object fadeto){
+		
+		if(!RuntimeServices.EqualityOperator(fadeto,RuntimeServices.GetProperty(item,"texture"))){
+			
+			 if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan",RuntimeServices.GetProperty(RuntimeServices.GetProperty(item,"color"), "a")
+				,0f)))
+			 {
+				 object opSub1 = (object)RuntimeServices.InvokeBinaryOperator("op_Subtraction",RuntimeServices.GetProperty(RuntimeServices.GetProperty(item,"color"), "a")
+					,Time.deltaTime * 5) ;
+			     object color = RuntimeServices.GetProperty(item,"color");
+				 RuntimeServices.SetProperty(color, "a", opSub1);
+				
+			     UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(item,"color",color)});
+			 }
+			 else RuntimeServices.SetProperty(item,"texture",fadeto);
+		}
+		
+		if(RuntimeServices.EqualityOperator(fadeto,RuntimeServices.GetProperty(item,"texture"))){
+			
+			 if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan",RuntimeServices.GetProperty(RuntimeServices.GetProperty(item,"color"), "a")
+				,1f)))
+			 {
+				 object opAdd1 = (object)RuntimeServices.InvokeBinaryOperator("op_Addition",RuntimeServices.GetProperty(RuntimeServices.GetProperty(item,"color"), "a")
+					,Time.deltaTime * 5) ;
+			     object color = RuntimeServices.GetProperty(item,"color");
+				 RuntimeServices.SetProperty(color, "a", opAdd1);
+				
+			     UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(item,"color",color)});
+			 }
+			 else {
+				fading = false;
+				int i1 = 1;
+			     object color = RuntimeServices.GetProperty(item,"color");
+				 RuntimeServices.SetProperty(color, "a", i1);
+				
+			     UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(item,"color",color)});
+			 }
+		}
+	}
+}
