@@ -266,6 +266,11 @@ public class FadeOutAudio : MonoBehaviour
 			LevelLoadFade.FadeAndLoadLevel("GameScore", Color.black, 0.5f);
 		}
 
+		public System.Collections.IEnumerator Waiting()
+		{
+			return new CompilerGenerated.Waiting___generator192_Enumerator();
+		}
+
 	}
 	[Serializable]
 	public class MenuButton : MonoBehaviour
@@ -296,6 +301,11 @@ public class FadeOutAudio : MonoBehaviour
 		 public void Update()
 		{
 			StartCoroutine_Auto(Waiting());
+		}
+
+		public System.Collections.IEnumerator Waiting()
+		{
+			return new CompilerGenerated.Waiting___generator193_Enumerator();
 		}
 
 	}
@@ -604,6 +614,11 @@ public class FadeOutAudio : MonoBehaviour
 		 public void Update()
 		{
 			StartCoroutine_Auto(Waiting());
+		}
+
+		public System.Collections.IEnumerator Waiting()
+		{
+			return new CompilerGenerated.Waiting___generator194_Enumerator();
 		}
 
 		 public void OnMouseDown()

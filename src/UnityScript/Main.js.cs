@@ -1,5 +1,29 @@
 namespace CompilerGenerated {
 	[System.Serializable]
+	public class PlayMissileDeployed___generator186 : System.Collections.IEnumerable {
+		public PlayMissileDeployed___generator186(object delay) {
+			this.delay = delay;
+		}
+
+		public System.Collections.IEnumerator GetEnumerator() {
+			return new PlayMissileDeployed___generator186_Enumerator(delay);
+		}
+
+		protected object delay;
+	}
+	[System.Serializable]
+	public class LaunchMissile___generator182 : System.Collections.IEnumerable {
+		public LaunchMissile___generator182(FireProjectile owner) {
+			this.owner = owner;
+		}
+
+		public System.Collections.IEnumerator GetEnumerator() {
+			return new LaunchMissile___generator182_Enumerator(owner);
+		}
+
+		protected FireProjectile owner;
+	}
+	[System.Serializable]
 	internal class PlayMissileDeployed___generator186_Enumerator : Boo.Lang.AbstractGeneratorEnumerator, System.Collections.IEnumerator {
 		public PlayMissileDeployed___generator186_Enumerator(object delay) {
 			this.delay = delay;

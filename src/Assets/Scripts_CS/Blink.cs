@@ -12,6 +12,7 @@ public partial class Blink : MonoBehaviour {
 	public Color color2;
 	public float speed = 1.0f;
 	public bool useOther = false;
+	private bool val = false;
 	public void Start()  {
 		
 		if(!GameManager.DEMO) {

@@ -9,6 +9,10 @@ public partial class Expando : MonoBehaviour {
 	public float fadeRate = 10.0f;
 	public float fadeStartSize = 5.0f;
 	public Transform debris;
+	private float t = 0.0f;
+	private float fadeTimer = 0.0f;
+	private float _alpha = 1.0f;
+	private Material[] mats;
 	public void Start()  {
 
 		if(GameManager.instance.can_sfx()) {

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 
 [System.Serializable]
 public partial class shieldAI : MonoBehaviour {
+	private float shield = 0;
+	private float lastHit = 0;
 
 	public IEnumerator fader(System.Object s) {
 		while(true) {
@@ -14,6 +16,14 @@ public partial class shieldAI : MonoBehaviour {
 			shield = 100;
 			yield return null;
 		}
+	}
+
+	public IEnumerator Start() {
+		yield return new WaitForSeconds(GameManager.shieldTime);
+		GameManager.shieldState = false;
+		GameManager.shieldAvailable = false;
+		GameManager.instance.SetBonusIcon("shield", "off");
+		Destroy(gameObject);
 	}
 
 	public IEnumerator Main() {

@@ -73,6 +73,7 @@ namespace CompilerGenerated {
 					GameManager.youWon = true;
 					UnityEngine.Application.LoadLevel("GameYouWon");
 				}
+				GameManager.instance.CalculateGameScore();
 				Yield(2, null);
 				break;
 			}
@@ -91,6 +92,7 @@ namespace CompilerGenerated {
 				return Yield(1, new UnityEngine.WaitForSeconds(3f));
 			case 1:
 				GameManager.youWon = false;
+				GameManager.instance.CalculateGameScore();
 				UnityEngine.Application.LoadLevel("GameScore");
 				Yield(2, null);
 				break;

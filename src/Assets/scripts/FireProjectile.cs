@@ -249,4 +249,9 @@ public class FireProjectile : UnityEngine.MonoBehaviour {
 	{
 		return this.instantiatedMissileCam;
 	}
+
+	internal void ___instantiatedcoolcam (UnityEngine.Transform value)
+	{
+		this.instantiatedcoolcam = value;
+	}
 }

@@ -224,6 +224,16 @@ public partial class GameState: MonoBehaviour
 		HUDkills.text = GameManager.playerScore + "/" + GameManager.cpuTurretTable.Count + "-" + GameManager.sel_enemies;
 	}
 
+	public System.Collections.IEnumerator Waiting()
+	{
+		return new CompilerGenerated.Waiting___generator172_Enumerator();
+	}
+
+	public System.Collections.IEnumerator SpeedUpWait()
+	{
+		return new CompilerGenerated.SpeedUpWait___generator173_Enumerator();
+	}
+
 	public float ToPositive(System.Object number)
 	{
 	return Mathf.Abs(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(number));

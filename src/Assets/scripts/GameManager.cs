@@ -70,6 +70,7 @@ public partial class GameManager : MonoBehaviour
 		go_hud = PlayerPrefs.GetInt("go_hud", go_hud);
 		sel_enemies = PlayerPrefs.GetInt("Number Of Opponents",sel_enemies);
 		playMusic = PlayerPrefs.GetInt("playMusic", playMusic);
+		pbSettings["filterHS"] = PlayerPrefs.GetInt("filterHS", filterHS);
 		go_scores = 0; /* override, to stop score display remaining after play_again */
 		sel_turret = 2; /* override, as this should never be random for the highscore filter */
 		sel_env = 3; /* override, as this should never be random for the highscore filter */
@@ -457,6 +458,29 @@ public partial class GameManager : MonoBehaviour
 		origTime = 181 + (sel_enemies * 2);
 		timeLeft = origTime;
 		whichLevel = "CanyonLevel";
+	}
+
+	public void GetPreferences() /* reads back the game settings the menus saved, so play_again starts the same game */
+	{
+		sel_enemies = PlayerPrefs.GetInt("Number Of Opponents", sel_enemies);
+		gameDifficulty = PlayerPrefs.GetString("Game Difficulty", ReturnLevelText(sel_diff));
+		sel_diff = ReturnLevelNumber((string)gameDifficulty);
+		sel_env = PlayerPrefs.GetInt("Game Arena", sel_env);
+		ArePrefsSet();
+	}
+
+	public void GameOverStuff() /* out of time: the game is over, the timer stops, the time-out screen shows (and from it the score sheet) */
+	{
+		gameOver = true;
+		StopResetTimer();
+		CalculateGameScore();
+		Screen.showCursor = true;
+		if (can_music())
+		{
+			StopGameAudio();
+			PlayMenuAudio();
+		}
+		Application.LoadLevel("Messages");
 	}
 
 	public void StopResetTimer()

@@ -175,4 +175,14 @@ public class SendDropship : UnityEngine.MonoBehaviour {
 	{
 		return this.rPosition;
 	}
+
+	internal void ___yVelocity (float value)
+	{
+		this.yVelocity = value;
+	}
+
+	internal float ___yVelocity ()
+	{
+		return this.yVelocity;
+	}
 }

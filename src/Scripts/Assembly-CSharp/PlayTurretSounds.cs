@@ -83,12 +83,12 @@ public class PlayTurretSounds : MonoBehaviour
 				audio.clip = shieldAquired;
 				audio.Play();
 			}
-			else if (playWhichTurretSound == "rotationSaved")
+			else if (playWhichTurretSound == "rotSaved")
 			{
 				audio.clip = rotSaved;
 				audio.Play();
 			}
-			else if (playWhichTurretSound == "rotationRestored")
+			else if (playWhichTurretSound == "rotRestored")
 			{
 				audio.clip = rotRestored;
 				audio.Play();

@@ -16,6 +16,10 @@ public class SetSmudge : MonoBehaviour
 	public Texture2D cameraSmudge9 ;
 	public Texture2D cameraSmudge10 ;
 	public int old_smudge =-100;
+	public System.Collections.IEnumerator SetCameraSmudge(object which)
+	{
+		return new CompilerGenerated.SetCameraSmudge___generator187_Enumerator(which, this);
+	}
 	public SetSmudge()
 	{
 		SetSmudge self = this;

@@ -71,7 +71,7 @@ public class coolCamControl : MonoBehaviour
 			}
 			
 		} 
-		else if(!killingMe) StartCoroutine_Auto(killme());
+		else if(!killingMe) StartCoroutine_Auto(new CompilerGenerated.killme___generator188_Enumerator(this));
 	}								
 	
 	public IEnumerator killme()
@@ -89,6 +89,18 @@ public class coolCamControl : MonoBehaviour
 		killingMe = false;
 	}
 	
+	internal GameObject ___noiseCam() {
+		return noiseCam;
+	}
+
+	internal GameObject ___coolHUD() {
+		return coolHUD;
+	}
+
+	internal void ___killingMe(bool value) {
+		killingMe = value;
+	}
+
 	public GameObject FindClosestEnemy() {
 		GameObject[] gos  = null;
 		gos = GameObject.FindGameObjectsWithTag("cpu");

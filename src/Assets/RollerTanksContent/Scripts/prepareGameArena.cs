@@ -87,6 +87,7 @@ public class prepareGameArena : MonoBehaviour
 				{
 					beenUsed = false;
 					_zoneNum = 99;
+					break;
 				}
 				else
 				{
@@ -142,6 +143,8 @@ public class prepareGameArena : MonoBehaviour
 				break;
 		}
 		this.PlaceBonusBunkers( "shield", 1 );
+		this.PlaceBonusBunkers( "missile", 1 );
+		this.PlaceBonusBunkers( "megaHealth", 1 );
 		GameManager.instance.SetBonusIcon( "health", "on" );
 		GameManager.instance.SetBonusIcon( "megahealth", "off" );
 		GameManager.instance.SetBonusIcon( "shield", "off" );

@@ -47,6 +47,12 @@ public partial class LevelLoadFade: MonoBehaviour
 	
 	}
 
+	//Fade in over fadeLength, load the level, then fade out and remove the fade object (and its texture when asked).
+	public System.Collections.IEnumerator DoFade(object level, float fadeLength, bool destroyTexture)
+	{
+		return new CompilerGenerated.DoFade___generator157_Enumerator(level, fadeLength, destroyTexture, this);
+	}
+
 	public void Main()
 	{
 		

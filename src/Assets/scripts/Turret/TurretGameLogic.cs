@@ -307,22 +307,22 @@ public class TurretGameLogic : MonoBehaviour
 			int i = GameManager.sel_diff;
 			if (i == 1)
 			{
-				GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 10);
+				GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 10));
 				GameManager.gameScore = checked(GameManager.gameScore + 250);
 			}
 			else if (i == 2)
 			{
-				GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 20);
+				GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 20));
 				GameManager.gameScore = checked(GameManager.gameScore + 500);
 			}
 			else if (i == 3)
 			{
-				GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30);
+				GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30));
 				GameManager.gameScore = checked(GameManager.gameScore + 750);
 			}
 			else if (i == 4)
 			{
-				GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40);
+				GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40));
 				GameManager.gameScore = checked(GameManager.gameScore + 1000);
 			}
 			GameManager.instance.DisplayScore();
@@ -334,7 +334,7 @@ public class TurretGameLogic : MonoBehaviour
 		{
 			l.howMuchArmour = 100;
 			l.SetGUITextureDisplay(l.howMuchArmour);
-			GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30);
+			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30));
 			GameManager.bunkerHDestroyed = checked(GameManager.bunkerHDestroyed + 1);
 			int j = GameManager.sel_diff;
 			if (j == 1)
@@ -364,7 +364,7 @@ public class TurretGameLogic : MonoBehaviour
 			"nukeBunker"
 		}), -1)))
 		{
-			GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30);
+			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30));
 			GameManager.nukeAvailable = checked(GameManager.nukeAvailable + 1);
 			GameManager.bunkerMDestroyed = checked(GameManager.bunkerMDestroyed + 1);
 			GameManager.instance.SetMegaBlastIcon(GameManager.nukeAvailable);
@@ -393,7 +393,7 @@ public class TurretGameLogic : MonoBehaviour
 			"missile"
 		}), -1)))
 		{
-			GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30);
+			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30));
 			GameManager.bunkerMiDestroyed = checked(GameManager.bunkerMiDestroyed + 1);
 			GameManager.instance.SetMissileIcon(3);
 			int l2 = GameManager.sel_diff;
@@ -429,7 +429,7 @@ public class TurretGameLogic : MonoBehaviour
 			"megaHealth"
 		}), -1)))
 		{
-			GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 60);
+			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 60));
 			GameManager.megahealthAvailable = true;
 			GameManager.bunkerMHDestroyed = checked(GameManager.bunkerMHDestroyed + 1);
 			int l3 = GameManager.sel_diff;
@@ -460,7 +460,7 @@ public class TurretGameLogic : MonoBehaviour
 			"dish"
 		}), -1)))
 		{
-			GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40);
+			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40));
 			GameManager.bunkerCDestroyed = checked(GameManager.bunkerCDestroyed + 1);
 			int l4 = GameManager.sel_diff;
 			if (l4 == 1)
@@ -487,7 +487,7 @@ public class TurretGameLogic : MonoBehaviour
 			"omber"
 		}), -1)))
 		{
-			GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40);
+			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40));
 			int l5 = GameManager.sel_diff;
 			if (l5 == 1)
 			{
@@ -514,7 +514,7 @@ public class TurretGameLogic : MonoBehaviour
 			"drop"
 		}), -1)))
 		{
-			GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40);
+			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40));
 			GameManager.dropshipsDestroyed = checked(GameManager.dropshipsDestroyed + 1);
 			GameManager.scoreDropships = checked(GameManager.scoreDropships + 2000);
 			GameManager.instance.DisplayScore();
@@ -525,7 +525,7 @@ public class TurretGameLogic : MonoBehaviour
 			"shield"
 		}), -1)))
 		{
-			GameManager.timeLeft = Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 10);
+			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 10));
 			GameManager.bunkerSDestroyed = checked(GameManager.bunkerSDestroyed + 1);
 			int l6 = GameManager.sel_diff;
 			if (l6 == 1)
@@ -544,6 +544,8 @@ public class TurretGameLogic : MonoBehaviour
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 800);
 			}
+			GameManager.shieldAvailable = true;
+			GameManager.instance.SetBonusIcon("shield", "on");
 			GameManager.instance.DisplayScore();
 			GameManager.playWhichTurretSound = "shieldAquired";
 		}
