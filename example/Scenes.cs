@@ -298,9 +298,9 @@ public static class Scenes
 		Add<SetCursor>(pano);
 
 		var terrain = Obj("GameTerrain");
-		var mesh = new Mesh { name = "canyon", bounds = new Bounds(Vector3.zero, new Vector3(260, 0, 260)) };
-		Add<MeshFilter>(terrain).mesh = mesh;
-		Add<MeshCollider>(terrain).sharedMesh = mesh;
+		Add<MeshFilter>(terrain).mesh = new Mesh { name = "canyon", bounds = new Bounds(Vector3.zero, new Vector3(260, 0, 260)) };
+		// the ground the shells land on reaches past the arena, as the canyon's walls and floor did
+		Add<MeshCollider>(terrain).sharedMesh = new Mesh { name = "canyon_floor", bounds = new Bounds(Vector3.zero, new Vector3(2000, 0, 2000)) };
 		Add<MeshRenderer>(terrain);
 		var arena = Add<prepareGameArena>(terrain);
 		arena.GameLogicController = logic;
