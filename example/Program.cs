@@ -1,5 +1,5 @@
-// The start: does the Unity player's part for the game on the engine stand-in. It registers the scenes, loads
-// "Setup", and then reads the player's commands from standard input, one a line, printing the screen after each:
+// The start: does the Unity player's part for the game on the engine stand-in. It starts the high-score and licence
+// server stand-ins on this machine, registers the scenes, loads "Setup", and then reads the player's commands from standard input, one a line, printing the screen after each:
 //   click NAME | hover NAME | press BUTTON | hold BUTTON SECONDS | axis NAME VALUE SECONDS | type TEXT | wait SECONDS | quit
 using System;
 using System.Globalization;
@@ -9,6 +9,8 @@ public static class Program
 {
 	public static void Main()
 	{
+		Servers.HighScoreServer.Start();
+		Servers.LicenceServer.Start();
 		Scenes.Register();
 		Host.Load("Setup");
 		Host.Run(0.1f);

@@ -372,7 +372,7 @@ public static class Scenes
 	{
 		var root = Host.Prefab("cpuPrefab" + model);
 		root.tag = "cpu";
-		Solid<Transform>(root, new Vector3(3, 2, 3), new Vector3(0, 1, 0));
+		Solid<Transform>(root, new Vector3(3, 4, 3), new Vector3(0, 2, 0));
 		var logic = Add<CPUTowerGameLogic>(root);
 		Textures(logic);
 		logic.smokerPrefab = smoke.transform;
@@ -412,7 +412,7 @@ public static class Scenes
 	static Transform Player(int model, Transform explosion)
 	{
 		var root = Host.Prefab("playerPrefab" + model);
-		Solid<Transform>(root, new Vector3(3, 2, 3), new Vector3(0, 1, 0));
+		Solid<Transform>(root, new Vector3(3, 4, 3), new Vector3(0, 2, 0));
 		Sound(root, "bunker_hit");
 		var logic = Add<TurretGameLogic>(root);
 		Textures(logic);
@@ -443,6 +443,8 @@ public static class Scenes
 		fire.coolcam = coolcam.transform;
 
 		var missile = Shell("missile", new Vector3(0.6f, 0.6f, 1.5f));
+		missile.mass = 10;
+		missile.drag = 5;
 		var guide = Add<MissileAI>(missile.gameObject);
 		guide.explosionLandSeaPrefab = guide.explosionEnemyPrefab = explosion;
 		guide.smoke = Add<ParticleEmitter>(Obj("smoke", missile.gameObject, 0, 0, -1));

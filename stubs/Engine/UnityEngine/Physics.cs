@@ -1,5 +1,5 @@
 // Stand-in for Unity's physics, written from the game's callers: colliders as world-aligned bounds, rays and
-// spheres against them, rigidbodies moved each fixed step (gravity, forces) and swept so that a fast shell
+// spheres against them, rigidbodies moved each fixed step (gravity, forces, drag) and swept so that a fast shell
 // can't pass through what it meets, which then gets OnCollisionEnter on both sides.
 using System;
 using System.Collections.Generic;
@@ -70,6 +70,7 @@ namespace UnityEngine
 		public bool isKinematic;
 		public bool freezeRotation;
 		public float mass = 1;
+		public float drag;
 		internal Vector3 force = Vector3.zero;
 		internal List<Collider> touching = new List<Collider>();
 		public void AddForce(Vector3 f) { force += f; }
@@ -197,6 +198,7 @@ namespace UnityEngine
 				if (body == null || body.isKinematic || go.destroyed) continue;
 				if (body.useGravity) body.velocity += gravity * dt;
 				body.velocity += body.force * (dt / body.mass);
+				body.velocity *= Mathf.Clamp01(1 - body.drag * dt);
 				body.force = Vector3.zero;
 				Vector3 move = body.velocity * dt;
 				var own = go.collider;
