@@ -33,6 +33,7 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 	public void Start ()
 	{
 		this.shootFrom = this.transform.Find("shootFrom");
+		publishPitch = 0f;
 	}
 
 	public void Update ()
@@ -65,6 +66,7 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 			{
 				GameManager.pitchReset = false;
 				this.currentAngle = ((float) (temp_C));
+				publishPitch = -temp_C;
 			}
 		}
 		else
