@@ -33,12 +33,16 @@ namespace UnityEngine
 		public bool isTrigger;
 		public Vector3 center = Vector3.zero;
 		protected abstract Vector3 LocalSize { get; }
+		// the world-aligned box around the turned collider
 		public Bounds bounds
 		{
 			get
 			{
 				Vector3 s = Vector3.Scale(LocalSize, transform.lossyScale);
-				return new Bounds(transform.TransformPoint(center), new Vector3(Mathf.Abs(s.x), Mathf.Abs(s.y), Mathf.Abs(s.z)));
+				Quaternion r = transform.rotation;
+				Vector3 x = r * new Vector3(s.x, 0, 0), y = r * new Vector3(0, s.y, 0), z = r * new Vector3(0, 0, s.z);
+				Vector3 size = new Vector3(Mathf.Abs(x.x) + Mathf.Abs(y.x) + Mathf.Abs(z.x), Mathf.Abs(x.y) + Mathf.Abs(y.y) + Mathf.Abs(z.y), Mathf.Abs(x.z) + Mathf.Abs(y.z) + Mathf.Abs(z.z));
+				return new Bounds(transform.TransformPoint(center), size);
 			}
 		}
 		public Rigidbody attachedRigidbody { get { return gameObject.rigidbody; } }
