@@ -87,7 +87,6 @@ public class prepareGameArena : MonoBehaviour
 				{
 					beenUsed = false;
 					_zoneNum = 99;
-					break;
 				}
 				else
 				{
