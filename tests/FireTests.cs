@@ -55,6 +55,7 @@ public class FireTests
 		Assert.DoesNotContain("coolCamHUD", Host.Screen());
 		Shoot();
 		Assert.Equal(32, enemy.howMuchArmour);
+		Assert.Equal("turret_NormalTex30", enemy.renderer.material.mainTexture.name); // the damaged turret's look
 		Assert.Null(Game.Find("smoke(Clone)"));
 		Shoot();
 		Assert.Null(Game.Find("cpuTurret1"));
