@@ -114,7 +114,9 @@ public static class Scenes
 	static void GameStart()
 	{
 		var background = Image("background", Tex("menu_background"));
-		Add<setupTxt>(Text("version", "").gameObject);
+		var version = Text("version", "").gameObject;
+		Add<setupTxt>(version);
+		Add<SetFontSize>(version);
 		Add<DisplayBetaGUI>(Image("demo_badge", Tex("demo_badge")).gameObject);
 		Add<GameStartCheck>(Obj("StartCheck"));
 		var start = Hover<StartButton>(Button("btn_start"));
@@ -292,10 +294,12 @@ public static class Scenes
 		var sounds = Add<PlayTurretSounds>(logic);
 		foreach (var f in typeof(PlayTurretSounds).GetFields()) if (f.FieldType == typeof(AudioClip)) f.SetValue(sounds, Clip(f.Name));
 		Add<SetUpAudio>(logic);
+		Add<FadeIn>(logic);
 
 		var pano = Obj("MainPanoCamera", null, 0, 60, -150);
 		Add<Camera>(pano);
 		Add<SetCursor>(pano);
+		Add<FogSelector>(pano);
 
 		var terrain = Obj("GameTerrain");
 		Add<MeshFilter>(terrain).mesh = new Mesh { name = "canyon", bounds = new Bounds(Vector3.zero, new Vector3(260, 0, 260)) };
@@ -402,6 +406,7 @@ public static class Scenes
 		ship.tag = "dropship";
 		Solid<Transform>(ship, new Vector3(6, 3, 6), Vector3.zero);
 		Sound(ship, "engines");
+		Add<StartSound>(ship); // nothing in the scripts sends it "PlayNow": it stays quiet
 		var send = Add<SendDropship>(ship);
 		send.cpuPrefab1 = arena.cpuPrefab1; send.cpuPrefab2 = arena.cpuPrefab2; send.cpuPrefab3 = arena.cpuPrefab3; send.cpuPrefab4 = arena.cpuPrefab4;
 		send.sp = marker.transform;
