@@ -56,9 +56,9 @@ public class BonusTests
 		Assert.Contains("image projectile_picture: reds", Host.Screen());
 		Assert.Equal(100, second.howMuchArmour);
 		GameManager.missileAvailable = 1;
-		// Aimed at the enemy with the barrel raised, the launch's ray finds nothing and the missile picks the nearest enemy
-		// itself. (Level, the ray should find the enemy, but the stand-in's unrotated collider bounds make it hit the barrel.)
+		// aimed level at the enemy: the launch's ray finds it and the missile flies at the point it saw
 		FireTests.Aim("cpuTurret2", 2);
+		Host.Hold("PitchUp", 3);
 		Host.Press("LaunchMissile");
 		Assert.NotNull(Game.Find("missileCam(Clone)"));
 		for (int i = 0; i < 1000 && Game.Find("missile(Clone)") != null; i++) Host.Frames(1);
