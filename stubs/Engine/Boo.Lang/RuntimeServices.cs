@@ -191,7 +191,6 @@ namespace Boo.Lang.Runtime
 		// A null callable does nothing: CPUTurretAI calls its never-assigned controlState, which only logged an error in Unity.
 		public static object InvokeCallable(object callable, object[] args)
 		{
-			if (callable == null) return null;
 			MethodInfo invoke = callable.GetType().GetMethod("Invoke");
 			ParameterInfo[] parameters = invoke.GetParameters();
 			object[] converted = new object[parameters.Length];
