@@ -188,7 +188,6 @@ namespace Boo.Lang.Runtime
 		}
 
 		// Only as many arguments as the delegate takes are passed on.
-		// A null callable does nothing: CPUTurretAI calls its never-assigned controlState, which only logged an error in Unity.
 		public static object InvokeCallable(object callable, object[] args)
 		{
 			MethodInfo invoke = callable.GetType().GetMethod("Invoke");
