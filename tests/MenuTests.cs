@@ -64,6 +64,7 @@ public class MenuTests
 		for (int i = 0; i < 4; i++)
 		{
 			Host.Click("menu_arrow_right2_off");
+			Host.Run(1); // each arrow fades the picture to its own pick: clicked as a player does, after the fade
 			saved.Add(PlayerPrefs.GetString("Game Difficulty"));
 		}
 		Assert.Equal(new[] { "advance", "expert", "uberhell", "practice" }, saved);

@@ -90,7 +90,7 @@ namespace Headless
 				var text = go.guiText;
 				if (text != null && text.enabled && text.text != "") s.Append("  text  ").Append(go.name).Append(": ").Append(text.text.Replace("\n", " / ")).Append('\n');
 				var tex = go.guiTexture;
-				if (tex != null && tex.enabled && tex.texture != null)
+				if (tex != null && tex.enabled && tex.texture != null && tex.color.a > 0)
 					s.Append("  image ").Append(go.name).Append(": ").Append(tex.texture.name == "" ? "(blank)" : tex.texture.name).Append(tex.texture.hasFrame ? " #" + tex.texture.frame : "").Append('\n');
 			}
 			foreach (var go in live.Where(g => g.transform.parent == null && Solid(g)).OrderBy(g => g.name, StringComparer.Ordinal))

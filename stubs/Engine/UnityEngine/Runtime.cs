@@ -33,7 +33,7 @@ namespace UnityEngine
 		public static bool GetKeyDown(string name) { return down.Contains(name); }
 		public static bool GetKeyUp(string name) { return up.Contains(name); }
 		public static float GetAxis(string name) { return axes.TryGetValue(name, out float v) ? v : 0; }
-		public static bool anyKey { get { return held.Count > 0 || down.Count > 0; } }
+		public static bool anyKey { get { return held.Count > 0 || down.Count > 0 || inputString != ""; } }
 	}
 
 	public static class Screen
