@@ -58,6 +58,21 @@ public class EnemyTests
 		Assert.NotEqual(1.6f, Game.Find("Player/PanoCamera").transform.localPosition.y);
 	}
 
+	// J10: a second hit while the camera still shakes: once the shaking ends, the camera is back where it was.
+	[Fact]
+	public void TheCameraComesToRestAfterHitsInQuickSuccession()
+	{
+		Game.Start();
+		Game.NewGame(2, 1);
+		var camera = Game.Find("Player/PanoCamera").transform;
+		Game.Find("cpuTurret1").SendMessage("ApplyBlastDamage", "Player");
+		Host.Run(0.1f);
+		Game.Find("cpuTurret2").SendMessage("ApplyBlastDamage", "Player");
+		Host.Run(1f);
+		Assert.Equal(1.6f, camera.localPosition.y, 3);
+		Assert.Equal(0f, camera.eulerAngles.z, 3);
+	}
+
 	// J10: an enemy whose target is gone picks another: with the player destroyed, its hunter turns on the other enemy.
 	[Fact]
 	public void AnEnemyWhoseTargetIsDestroyedTurnsToAnother()

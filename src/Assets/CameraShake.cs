@@ -81,11 +81,14 @@ public class CameraShake : UnityEngine.MonoBehaviour {
 
 	public void SetHit ()
 	{
+		if (!(this.isHit))
+		{
+			this.originalPosition = this.transform.localPosition.y;
+			this.originalTilt = this.transform.eulerAngles.z;
+		}
 		this.isHit = true;
 		this.hitTime = ((float) (UnityEngine.Time.time));
 		this.tiltHitTime = ((float) (UnityEngine.Time.time));
-		this.originalPosition = this.transform.localPosition.y;
-		this.originalTilt = this.transform.eulerAngles.z;
 		this.wobbleNumber = this.numberOfWobbles;
 		this.wobbleDistance = this.startingWobbleDistance;
 	}
