@@ -7,6 +7,7 @@ using UnityScript.Lang;
 public class FadeOutAudio : MonoBehaviour
 {
 	public static bool doIt = false;
+	private static float fadeStart = 0f;
 
 	public void Update()
 	{
@@ -18,12 +19,13 @@ public class FadeOutAudio : MonoBehaviour
 
 	public void FadeOut()
 	{
-		((Component)this).audio.volume=Mathf.Lerp(0.5f, 0f, UnityEngine.Time.time);
+		((Component)this).audio.volume=Mathf.Lerp(0.5f, 0f, UnityEngine.Time.time - fadeStart);
 	}
 
 	public static void DoFadeOut()
 	{
 		doIt=true;
+		fadeStart=UnityEngine.Time.time;
 	}
 }
 

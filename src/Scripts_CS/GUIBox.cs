@@ -27,7 +27,7 @@ public class GUIBox : MonoBehaviour {
 	
 	public void Update()  {
 		timerToGrown += Time.deltaTime;
-		if(timerToGrown >= growTime && grown == false) {
+		if(timerToGrown >= growTime && grown == false && instantiateContent) {
 			var o = Instantiate(contentPrefab, transform.position, transform.rotation) as GameObject;
 			o.transform.parent = transform;
 			o.transform.localPosition = new Vector3 (width / 2 ,height*-1/2,0);

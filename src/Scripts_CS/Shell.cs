@@ -17,7 +17,8 @@ public class Shell : MonoBehaviour {
 	}
 
 	public static string shell(string filename, string arguments) {
-		var pr = shellp(filename,arguments);
+		using var pr = shellp(filename,arguments);
+		pr.BeginErrorReadLine();
 		var op = pr.StandardOutput.ReadToEnd();
 		pr.WaitForExit();
 		return op;

@@ -54,7 +54,7 @@ public class BarrelPitch_notwork : UnityEngine.MonoBehaviour {
 			rotateDir = ((int) (-1));
 		}
 		this.deltaAngle = this.tiltSpeed * UnityEngine.Time.deltaTime;
-		this.remainingAngle = UnityEngine.Mathf.Abs(this.maxAngle - this.currentAngle);
+		this.remainingAngle = UnityEngine.Mathf.Abs((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(pitchDir, "up") ? this.maxAngle : this.minAngle) - this.currentAngle);
 		this.deltaAngle = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", ((float) (UnityEngine.Mathf.Min(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(this.deltaAngle), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(this.remainingAngle)))), rotateDir);
 		this.currentAngle = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", this.currentAngle, this.deltaAngle));
 		this.transform.Rotate(((UnityEngine.Vector3) (Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityEngine.Vector3.right, this.deltaAngle))));

@@ -56,9 +56,8 @@ public class SendDropship : UnityEngine.MonoBehaviour {
 		int count;
 		count = 1;
 		while (!(done))
-		if (UnityEngine.Physics.Raycast(dropCast, UnityEngine.Vector3.down, out hit, ((float) (250))))
 		{
-			angle = ((int) (UnityEngine.Vector3.Angle(hit.normal, desiredUp)));
+			angle = UnityEngine.Physics.Raycast(dropCast, UnityEngine.Vector3.down, out hit, ((float) (250))) ? ((int) (UnityEngine.Vector3.Angle(hit.normal, desiredUp))) : 90;
 			if (angle < 33 && hit.transform.gameObject.name.IndexOf("GameT") > -1)
 			{
 				done = true;

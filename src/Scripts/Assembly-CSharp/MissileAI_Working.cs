@@ -43,7 +43,7 @@ public class MissileAI_Working : MonoBehaviour
 			{
 				flytime += Time.deltaTime;
 			}
-			else
+			else if ((bool)(self.FindClosestEnemy()))
 			{
 				target = self.FindClosestEnemy().transform;
 				Debug.Log(RuntimeServices.op_Addition("Found enemy: ", ((UnityEngine.Object)target.transform.root).name));
@@ -51,7 +51,7 @@ public class MissileAI_Working : MonoBehaviour
 			Vector3 vector = transform.TransformDirection(Vector3.forward);
 			Vector3 vector2 = absoluteTargetPoint - transform.position;
 			vector2 = Vector3.RotateTowards(vector, vector2, rotationSpeed * 0.017453292f * Time.deltaTime, 3);
-			rigidbody.AddForce(vector2 * (Time.fixedTime * 2));
+			rigidbody.AddForce(vector2 * (flytime * 2));
 			if (flytime < 1f)
 			{
 				transform.rotation = Quaternion.LookRotation(rigidbody.velocity);

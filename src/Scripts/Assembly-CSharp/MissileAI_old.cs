@@ -67,7 +67,10 @@ public class MissileAI_old : MonoBehaviour
 		else if (enemytolookat == null)
 		{
 			enemytolookat = self.FindClosestEnemy();
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Found enemy: ", ((UnityEngine.Object)enemytolookat.transform.root).name), "  "), enemytolookat.transform.position));
+			if (enemytolookat != null)
+			{
+				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Found enemy: ", ((UnityEngine.Object)enemytolookat.transform.root).name), "  "), enemytolookat.transform.position));
+			}
 			obj = RuntimeServices.InvokeBinaryOperator("op_Subtraction", marker1, transform.position);
 			rigidbody.AddForce((Vector3)obj);
 		}
