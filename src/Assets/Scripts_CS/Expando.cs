@@ -48,7 +48,7 @@ public partial class Expando : MonoBehaviour {
 			mats[0].color = new Color(1, 1, 0.9568627f,_alpha);
 			yield return null;
 		}
-		Destroy(this);
+		Destroy(gameObject);
 		yield return null;
 	}
 

@@ -10,7 +10,7 @@ public partial class shieldAI : MonoBehaviour {
 	public IEnumerator fader(System.Object s) {
 		while(true) {
 			while((int)(((float)(shield))) < 100) {
-				shield = ((int)(((float)(shield))) + ((float)(1) * Time.deltaTime));
+				shield = (((float)(shield)) + ((float)(1) * Time.deltaTime));
 				yield return null;
 			}
 			shield = 100;
@@ -30,7 +30,7 @@ public partial class shieldAI : MonoBehaviour {
 		StartCoroutine(fader(this));
 		while(true) {
 			if(lastHit > 100) {
-				shield = '0';
+				shield = 0;
 				lastHit = 4;
 			}
 			yield return null;

@@ -208,7 +208,7 @@ public class TurretGameLogic : MonoBehaviour
 				a.damageTextApplied = 70;
 			}
 		}
-		else if (a.howMuchArmour > 71 && a.damageTextApplied != 100)
+		else if (a.howMuchArmour > 70 && a.damageTextApplied != 100)
 		{
 			if (GameManager.whichLevel == "SnowLevel")
 			{
@@ -624,7 +624,7 @@ public class TurretGameLogic : MonoBehaviour
 					1
 				})));
 			}
-			if (GameManager.gameScore > 0)
+			if (GameManager.gameScore >= 100)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore - 100);
 			}
@@ -649,7 +649,7 @@ public class TurretGameLogic : MonoBehaviour
 					1
 				}), 2))));
 			}
-			if (GameManager.gameScore > 0)
+			if (GameManager.gameScore >= 50)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore - 50);
 			}
