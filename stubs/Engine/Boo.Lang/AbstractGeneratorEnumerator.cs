@@ -1,5 +1,5 @@
 // Stand-in for the Boo.Lang runtime library, written from the game's callers:
-// the base of the compiler-generated coroutine enumerators (see src/UnityScript/Main.js.cs).
+// the base of the compiler-generated coroutine enumerators (see src/CompilerGenerated/).
 using System.Collections;
 
 namespace Boo.Lang
