@@ -3,10 +3,10 @@ using Headless;
 using UnityEngine;
 using Xunit;
 
-// J8 bonus bunkers, J9 special weapons.
+// Bonus bunkers and special weapons.
 public class BonusTests
 {
-	// J8: a real shot at a bunker gives its reward; the bonus bunker comes after a random time and gives a big score.
+	// A real shot at a bunker gives its reward; the bonus bunker comes after a random time and gives a big score.
 	[Fact]
 	public void ShotBunkersGiveTheirRewardsAndTheBonusBunkerArrivesLater()
 	{
@@ -38,7 +38,7 @@ public class BonusTests
 		Assert.Contains("wellDone", Host.SoundsPlayed);
 	}
 
-	// J9: an armed megablast shows its picture until it is used, then destroys the enemy it hits at full armour;
+	// An armed megablast shows its picture until it is used, then destroys the enemy it hits at full armour;
 	// a missile (with its camera) homes on the nearest enemy and hits it for 80.
 	[Fact]
 	public void MegaBlastDestroysTheEnemyItHitsAndAMissileHomesOnTheNearest()
@@ -67,7 +67,7 @@ public class BonusTests
 		Assert.Null(Game.Find("missileCam(Clone)"));
 	}
 
-	// J9: shields stop the player firing for GameManager.shieldTime; turret 1 blows its shell up in the air,
+	// Shields stop the player firing for GameManager.shieldTime; turret 1 blows its shell up in the air,
 	// turret 3 (which can't) nudges its shell left and right.
 	[Fact]
 	public void ShieldsBlockFireUntilTheyEndAndTurretsOneAndThreeSteerTheirShells()

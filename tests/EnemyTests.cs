@@ -4,7 +4,7 @@ using Headless;
 using UnityEngine;
 using Xunit;
 
-// J10 enemy turrets, J11 dropships.
+// Enemy turrets and dropships.
 public class EnemyTests
 {
 	// The enemy shells in the air, as the screen shows them.
@@ -27,7 +27,7 @@ public class EnemyTests
 		return Vector3.Angle(from.forward, d);
 	}
 
-	// J10: the enemy waits its hunt delay, turns to the player, fires, lands closer shot by shot and hits:
+	// The enemy waits its hunt delay, turns to the player, fires, lands closer shot by shot and hits:
 	// armour, health display and smudge go down, the camera shakes.
 	[Fact]
 	public void AnEnemyWaitsThenClosesInOnThePlayerUntilItHits()
@@ -58,7 +58,7 @@ public class EnemyTests
 		Assert.NotEqual(1.6f, Game.Find("Player/PanoCamera").transform.localPosition.y);
 	}
 
-	// J10: a second hit while the camera still shakes: once the shaking ends, the camera is back where it was.
+	// A second hit while the camera still shakes: once the shaking ends, the camera is back where it was.
 	[Fact]
 	public void TheCameraComesToRestAfterHitsInQuickSuccession()
 	{
@@ -73,7 +73,7 @@ public class EnemyTests
 		Assert.Equal(0f, camera.eulerAngles.z, 3);
 	}
 
-	// J10: an enemy whose target is gone picks another: with the player destroyed, its hunter turns on the other enemy.
+	// An enemy whose target is gone picks another: with the player destroyed, its hunter turns on the other enemy.
 	[Fact]
 	public void AnEnemyWhoseTargetIsDestroyedTurnsToAnother()
 	{
@@ -88,7 +88,7 @@ public class EnemyTests
 		Assert.InRange(Angle(hunter, other), 0, 1);
 	}
 
-	// J11: on uberhell a destroyed enemy brings a dropship that lands a replacement; the HUD counts it and it hunts.
+	// On uberhell a destroyed enemy brings a dropship that lands a replacement; the HUD counts it and it hunts.
 	[Fact]
 	public void OnUberhellADropshipLandsAReplacementTurret()
 	{
@@ -111,7 +111,7 @@ public class EnemyTests
 		Assert.True(Angle(replacement, "Player") < 1 || Angle(replacement, "cpuTurret2") < 1);
 	}
 
-	// J11: at most GameManager.dropshipMax (6) dropships a game.
+	// At most GameManager.dropshipMax (6) dropships a game.
 	[Fact]
 	public void NoMoreThanSixDropshipsAGame()
 	{

@@ -3,7 +3,7 @@ using Headless;
 using UnityEngine;
 using Xunit;
 
-// J7 fire: the shell flies, hits, and the coolcam follows it.
+// Fire: the shell flies, hits, and the coolcam follows it.
 public class FireTests
 {
 	// Turn the turret to face the target, raise the barrel to about 45° and set the velocity that lands the shell

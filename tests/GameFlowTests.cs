@@ -2,7 +2,7 @@ using Headless;
 using UnityEngine;
 using Xunit;
 
-// J12 timer, pause and HUD; J13 game end.
+// Timer, pause and HUD; game end.
 public class GameFlowTests
 {
 	static void Explode(string at, Vector3 point)
@@ -11,7 +11,7 @@ public class GameFlowTests
 		Game.Find("Player").SendMessage("ExplosionPointPlayer", collision);
 	}
 
-	// J12: the countdown falls, a blast bonus raises it; Pause stops time and music and says so; Info switches the HUD;
+	// The countdown falls, a blast bonus raises it; Pause stops time and music and says so; Info switches the HUD;
 	// the FPS counter shows; at 0 the time-out screen, then the score sheet.
 	[Fact]
 	public void TheCountdownRunsPausesAndEndsTheGame()
@@ -54,7 +54,7 @@ public class GameFlowTests
 		Assert.Equal("GameScore", Host.Level);
 	}
 
-	// J12: after a practice game the time-out screen goes back to the menu.
+	// After a practice game the time-out screen goes back to the menu.
 	[Fact]
 	public void PracticeTimesOutToTheMenu()
 	{
@@ -65,7 +65,7 @@ public class GameFlowTests
 		Assert.Equal("GameStart", Host.Level);
 	}
 
-	// J12: with the FPS counter off its text stays blank.
+	// With the FPS counter off its text stays blank.
 	[Fact]
 	public void NoFpsCounterWhenOff()
 	{
@@ -76,7 +76,7 @@ public class GameFlowTests
 		Assert.DoesNotContain("text  fps", Host.Screen());
 	}
 
-	// J13: the last enemy down: "GameYouWon" with the last-standing bonus in the final score, then the score sheet.
+	// The last enemy down: "GameYouWon" with the last-standing bonus in the final score, then the score sheet.
 	[Fact]
 	public void DestroyingTheLastEnemyWins()
 	{
@@ -96,7 +96,7 @@ public class GameFlowTests
 		Assert.Equal("GameScore", Host.Level);
 	}
 
-	// J13: the player destroyed: noise cameras, help text and "Game Over"; triple speed while two enemies fight on
+	// The player destroyed: noise cameras, help text and "Game Over"; triple speed while two enemies fight on
 	// (Pause does nothing then); when one falls, the score sheet without the last-standing bonus.
 	[Fact]
 	public void WhenThePlayerIsDestroyedTheEnemiesFightOnFast()

@@ -3,7 +3,7 @@ using Servers;
 using UnityEngine;
 using Xunit;
 
-// J16: the full version's high-score screen, fed by the high-score server stand-in on a test port.
+// The full version's high-score screen, fed by the high-score server stand-in on a test port.
 public class HighScoreTests
 {
 	// Loads "HighScores" behind the check and points its fetches at the port before the first frame fetches.
@@ -34,7 +34,7 @@ public class HighScoreTests
 			Assert.Equal("1. Ace Gunner  15230\n2. Big Bertha  12875\n3. Ace Gunner  10420\n4. Mortar Mary  7300", Game.Find("HighScores").guiText.text);
 			Assert.Equal(1, PlayerPrefs.GetInt("filterHS"));
 
-			GameManager.DEMO = true; // the full version's menu check is J17's
+			GameManager.DEMO = true; // the full version's menu check is the licence tests'
 			Host.Click("btn_back");
 			Host.Run(1.2f);
 			Assert.Equal("GameStart", Host.Level);

@@ -4,7 +4,7 @@ using Servers;
 using UnityEngine;
 using Xunit;
 
-// J17: the full version's licence check and registration, against the licence server stand-in on a test port.
+// The full version's licence check and registration, against the licence server stand-in on a test port.
 public class LicenceTests
 {
 	[Fact]

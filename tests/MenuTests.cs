@@ -4,7 +4,7 @@ using Headless;
 using UnityEngine;
 using Xunit;
 
-// J2 menu buttons, J3 game settings.
+// Menu buttons and game settings.
 public class MenuTests
 {
 	static void ToMenu()

@@ -3,7 +3,7 @@ using Headless;
 using UnityEngine;
 using Xunit;
 
-// J5 new game, J6 aim.
+// New game and aim.
 public class NewGameTests
 {
 	[Fact]

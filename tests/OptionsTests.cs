@@ -3,7 +3,7 @@ using Headless;
 using UnityEngine;
 using Xunit;
 
-// J4: the options' arrows cycle, show, save each value; the next start reads them back.
+// The options' arrows cycle, show, save each value; the next start reads them back.
 public class OptionsTests
 {
 	static readonly (int row, string name, Func<int> value)[] Toggles =

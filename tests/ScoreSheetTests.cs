@@ -2,7 +2,7 @@ using Headless;
 using UnityEngine;
 using Xunit;
 
-// J14: the score sheet's Play again and Back.
+// The score sheet's Play again and Back.
 public class ScoreSheetTests
 {
 	[Fact]

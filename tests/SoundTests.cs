@@ -2,7 +2,7 @@ using System.Linq;
 using Headless;
 using Xunit;
 
-// J15: a game event's sound plays once, one at a time, and only with sound effects on.
+// A game event's sound plays once, one at a time, and only with sound effects on.
 public class SoundTests
 {
 	static int Played(string clip) { return Host.SoundsPlayed.Count(s => s == clip); }

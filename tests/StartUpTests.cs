@@ -3,7 +3,7 @@ using Headless;
 using UnityEngine;
 using Xunit;
 
-// J1: start-up to the demo intro, and from its menu button to the main menu.
+// Start-up to the demo intro, and from its menu button to the main menu.
 public class StartUpTests
 {
 	[Fact]
