@@ -92,95 +92,94 @@ public class TurretGameLogic : MonoBehaviour
 
 	public void Update()
 	{
-		TurretGameLogic a = this;
-		if (a.howMuchArmour >= 95)
+		if (howMuchArmour >= 95)
 		{
-			if (a.setSmudge != 0)
+			if (setSmudge != 0)
 			{
-				a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 0);
-				a.setSmudge = 0;
+				barrelSmudgeGUI.SendMessage("SetCameraSmudge", 0);
+				setSmudge = 0;
 			}
 		}
-		else if (a.howMuchArmour >= 85 && a.howMuchArmour <= 94)
+		else if (howMuchArmour >= 85 && howMuchArmour <= 94)
 		{
-			if (a.setSmudge != 1)
+			if (setSmudge != 1)
 			{
-				a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 1);
-				a.setSmudge = 1;
+				barrelSmudgeGUI.SendMessage("SetCameraSmudge", 1);
+				setSmudge = 1;
 			}
 		}
-		else if (a.howMuchArmour >= 75 && a.howMuchArmour <= 84)
+		else if (howMuchArmour >= 75 && howMuchArmour <= 84)
 		{
-			if (a.setSmudge != 2)
+			if (setSmudge != 2)
 			{
-				a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 2);
-				a.setSmudge = 2;
+				barrelSmudgeGUI.SendMessage("SetCameraSmudge", 2);
+				setSmudge = 2;
 			}
 		}
-		else if (a.howMuchArmour >= 65 && a.howMuchArmour <= 74)
+		else if (howMuchArmour >= 65 && howMuchArmour <= 74)
 		{
-			if (a.setSmudge != 3)
+			if (setSmudge != 3)
 			{
-				a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 3);
-				a.setSmudge = 3;
+				barrelSmudgeGUI.SendMessage("SetCameraSmudge", 3);
+				setSmudge = 3;
 			}
 		}
-		else if (a.howMuchArmour >= 55 && a.howMuchArmour <= 64)
+		else if (howMuchArmour >= 55 && howMuchArmour <= 64)
 		{
-			if (a.setSmudge != 4)
+			if (setSmudge != 4)
 			{
-				a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 4);
-				a.setSmudge = 4;
+				barrelSmudgeGUI.SendMessage("SetCameraSmudge", 4);
+				setSmudge = 4;
 			}
 		}
-		else if (a.howMuchArmour >= 45 && a.howMuchArmour <= 54)
+		else if (howMuchArmour >= 45 && howMuchArmour <= 54)
 		{
-			if (a.setSmudge != 5)
+			if (setSmudge != 5)
 			{
-				a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 5);
-				a.setSmudge = 5;
+				barrelSmudgeGUI.SendMessage("SetCameraSmudge", 5);
+				setSmudge = 5;
 			}
 		}
-		else if (a.howMuchArmour >= 35 && a.howMuchArmour <= 44)
+		else if (howMuchArmour >= 35 && howMuchArmour <= 44)
 		{
-			if (a.setSmudge != 6)
+			if (setSmudge != 6)
 			{
-				a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 6);
-				a.setSmudge = 6;
+				barrelSmudgeGUI.SendMessage("SetCameraSmudge", 6);
+				setSmudge = 6;
 			}
 		}
-		else if (a.howMuchArmour >= 25 && a.howMuchArmour <= 34)
+		else if (howMuchArmour >= 25 && howMuchArmour <= 34)
 		{
-			if (a.setSmudge != 7)
+			if (setSmudge != 7)
 			{
-				a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 7);
-				a.setSmudge = 7;
+				barrelSmudgeGUI.SendMessage("SetCameraSmudge", 7);
+				setSmudge = 7;
 			}
 		}
-		else if (a.howMuchArmour >= 15 && a.howMuchArmour <= 24)
+		else if (howMuchArmour >= 15 && howMuchArmour <= 24)
 		{
-			if (a.setSmudge != 8)
+			if (setSmudge != 8)
 			{
-				a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 8);
-				a.setSmudge = 8;
+				barrelSmudgeGUI.SendMessage("SetCameraSmudge", 8);
+				setSmudge = 8;
 			}
 		}
-		else if (a.howMuchArmour >= 10 && a.howMuchArmour <= 14)
+		else if (howMuchArmour >= 10 && howMuchArmour <= 14)
 		{
-			if (a.setSmudge != 9)
+			if (setSmudge != 9)
 			{
-				a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 9);
-				a.setSmudge = 9;
+				barrelSmudgeGUI.SendMessage("SetCameraSmudge", 9);
+				setSmudge = 9;
 			}
 		}
-		else if (a.setSmudge != 10)
+		else if (setSmudge != 10)
 		{
-			a.barrelSmudgeGUI.SendMessage("SetCameraSmudge", 10);
-			a.setSmudge = 10;
+			barrelSmudgeGUI.SendMessage("SetCameraSmudge", 10);
+			setSmudge = 10;
 		}
-		if (a.howMuchArmour >= 31 && a.howMuchArmour <= 70)
+		if (howMuchArmour >= 31 && howMuchArmour <= 70)
 		{
-			if (a.damageTextApplied != 30)
+			if (damageTextApplied != 30)
 			{
 				if (GameManager.whichLevel == "SnowLevel")
 				{
@@ -190,25 +189,25 @@ public class TurretGameLogic : MonoBehaviour
 				{
 					base.gameObject.SendMessage("ChangeTexture", this.NormalTex30);
 				}
-				a.damageTextApplied = 30;
+				damageTextApplied = 30;
 			}
 		}
-		else if (a.howMuchArmour <= 30)
+		else if (howMuchArmour <= 30)
 		{
-			if (a.damageTextApplied != 70)
+			if (damageTextApplied != 70)
 			{
 				if (GameManager.whichLevel == "SnowLevel")
 				{
-					base.gameObject.SendMessage("ChangeTexture", a.SnowTex70);
+					base.gameObject.SendMessage("ChangeTexture", SnowTex70);
 				}
 				else
 				{
-					base.gameObject.SendMessage("ChangeTexture", a.NormalTex70);
+					base.gameObject.SendMessage("ChangeTexture", NormalTex70);
 				}
-				a.damageTextApplied = 70;
+				damageTextApplied = 70;
 			}
 		}
-		else if (a.howMuchArmour > 70 && a.damageTextApplied != 100)
+		else if (howMuchArmour > 70 && damageTextApplied != 100)
 		{
 			if (GameManager.whichLevel == "SnowLevel")
 			{
@@ -218,21 +217,21 @@ public class TurretGameLogic : MonoBehaviour
 			{
 				base.gameObject.SendMessage("ChangeTexture", this.NormalTex);
 			}
-			a.damageTextApplied = 100;
+			damageTextApplied = 100;
 		}
-		if (GameManager.megahealthAvailable && a.howMuchArmour < 100)
+		if (GameManager.megahealthAvailable && howMuchArmour < 100)
 		{
-			a.arm += Time.deltaTime;
-			if (a.arm > 1)
+			arm += Time.deltaTime;
+			if (arm > 1)
 			{
-				a.arm = 0;
-				a.howMuchArmour = checked(a.howMuchArmour + 2);
-				a.SetGUITextureDisplay(a.howMuchArmour);
+				arm = 0;
+				howMuchArmour = checked(howMuchArmour + 2);
+				SetGUITextureDisplay(howMuchArmour);
 			}
 		}
 		if (Input.GetButtonUp("EnableShields") && GameManager.shieldAvailable && !GameManager.shieldState)
 		{
-			a.activateShields();
+			activateShields();
 		}
 		if (Input.GetButtonUp("Info"))
 		{
@@ -248,26 +247,21 @@ public class TurretGameLogic : MonoBehaviour
 		}
 		if (GameManager.playerDead && !NoiseCamera.camera.enabled)
 		{
-			GameObject gameObject = NoiseCamera;
-			Camera camera = gameObject.camera;
-			camera.enabled = true;
+			NoiseCamera.camera.enabled = true;
 		}
 		if (GameManager.playerDead && !NoiseCamera2.camera.enabled)
 		{
-			GameObject gameObject2 = NoiseCamera2;
-			Camera camera2 = gameObject2.camera;
-			camera2.enabled = true;
+			NoiseCamera2.camera.enabled = true;
 		}
 	}
 
 	public void ExplosionPointPlayer(Collision collision)
 	{
-		TurretGameLogic l = this;
-		l.hitPnt = collision.contacts[0].point;
-		UnityScript.Lang.Array a = new UnityScript.Lang.Array(new object[]
+		hitPnt = collision.contacts[0].point;
+		UnityScript.Lang.Array hitTypeAndDamage = new UnityScript.Lang.Array(new object[]
 		{
 			0,
-			l.shotDamage
+			shotDamage
 		});
 		if (Runtime.RuntimeServices.ToBool(Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", Runtime.RuntimeServices.Invoke(Runtime.RuntimeServices.GetProperty(collision.collider, "name"), "IndexOf", new object[]
 		{
@@ -302,25 +296,25 @@ public class TurretGameLogic : MonoBehaviour
 			UnityRuntimeServices.Invoke(Runtime.RuntimeServices.GetProperty(Runtime.RuntimeServices.GetProperty(collision.collider, "transform"), "root"), "SendMessage", new object[]
 			{
 				"ApplyDamageFromPlayer",
-				a
+				hitTypeAndDamage
 			}, typeof(MonoBehaviour));
-			int i = GameManager.sel_diff;
-			if (i == 1)
+			int difficulty = GameManager.sel_diff;
+			if (difficulty == 1)
 			{
 				GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 10));
 				GameManager.gameScore = checked(GameManager.gameScore + 250);
 			}
-			else if (i == 2)
+			else if (difficulty == 2)
 			{
 				GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 20));
 				GameManager.gameScore = checked(GameManager.gameScore + 500);
 			}
-			else if (i == 3)
+			else if (difficulty == 3)
 			{
 				GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30));
 				GameManager.gameScore = checked(GameManager.gameScore + 750);
 			}
-			else if (i == 4)
+			else if (difficulty == 4)
 			{
 				GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40));
 				GameManager.gameScore = checked(GameManager.gameScore + 1000);
@@ -332,24 +326,24 @@ public class TurretGameLogic : MonoBehaviour
 			"healthBunker"
 		}), -1)))
 		{
-			l.howMuchArmour = 100;
-			l.SetGUITextureDisplay(l.howMuchArmour);
+			howMuchArmour = 100;
+			SetGUITextureDisplay(howMuchArmour);
 			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30));
 			GameManager.bunkerHDestroyed = checked(GameManager.bunkerHDestroyed + 1);
-			int j = GameManager.sel_diff;
-			if (j == 1)
+			int difficulty = GameManager.sel_diff;
+			if (difficulty == 1)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 200);
 			}
-			else if (j == 2)
+			else if (difficulty == 2)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 400);
 			}
-			else if (j == 3)
+			else if (difficulty == 3)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 600);
 			}
-			else if (j == 4)
+			else if (difficulty == 4)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 800);
 			}
@@ -368,20 +362,20 @@ public class TurretGameLogic : MonoBehaviour
 			GameManager.nukeAvailable = checked(GameManager.nukeAvailable + 1);
 			GameManager.bunkerMDestroyed = checked(GameManager.bunkerMDestroyed + 1);
 			GameManager.instance.SetMegaBlastIcon(GameManager.nukeAvailable);
-			int k = GameManager.sel_diff;
-			if (k == 1)
+			int difficulty = GameManager.sel_diff;
+			if (difficulty == 1)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 200);
 			}
-			else if (k == 2)
+			else if (difficulty == 2)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 400);
 			}
-			else if (k == 3)
+			else if (difficulty == 3)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 600);
 			}
-			else if (k == 4)
+			else if (difficulty == 4)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 800);
 			}
@@ -396,27 +390,27 @@ public class TurretGameLogic : MonoBehaviour
 			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30));
 			GameManager.bunkerMiDestroyed = checked(GameManager.bunkerMiDestroyed + 1);
 			GameManager.instance.SetMissileIcon(3);
-			int l2 = GameManager.sel_diff;
-			if (l2 == 0)
+			int difficulty = GameManager.sel_diff;
+			if (difficulty == 0)
 			{
 				GameManager.missileAvailable = 6;
 			}
-			else if (l2 == 1)
+			else if (difficulty == 1)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 200);
 				GameManager.missileAvailable = 5;
 			}
-			else if (l2 == 2)
+			else if (difficulty == 2)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 400);
 				GameManager.missileAvailable = 4;
 			}
-			else if (l2 == 3)
+			else if (difficulty == 3)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 600);
 				GameManager.missileAvailable = 3;
 			}
-			else if (l2 == 4)
+			else if (difficulty == 4)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 800);
 				GameManager.missileAvailable = 3;
@@ -432,20 +426,20 @@ public class TurretGameLogic : MonoBehaviour
 			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 60));
 			GameManager.megahealthAvailable = true;
 			GameManager.bunkerMHDestroyed = checked(GameManager.bunkerMHDestroyed + 1);
-			int l3 = GameManager.sel_diff;
-			if (l3 == 1)
+			int difficulty = GameManager.sel_diff;
+			if (difficulty == 1)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 200);
 			}
-			else if (l3 == 2)
+			else if (difficulty == 2)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 400);
 			}
-			else if (l3 == 3)
+			else if (difficulty == 3)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 600);
 			}
-			else if (l3 == 4)
+			else if (difficulty == 4)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 800);
 			}
@@ -462,20 +456,20 @@ public class TurretGameLogic : MonoBehaviour
 		{
 			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40));
 			GameManager.bunkerCDestroyed = checked(GameManager.bunkerCDestroyed + 1);
-			int l4 = GameManager.sel_diff;
-			if (l4 == 1)
+			int difficulty = GameManager.sel_diff;
+			if (difficulty == 1)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 3000);
 			}
-			else if (l4 == 2)
+			else if (difficulty == 2)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 5000);
 			}
-			else if (l4 == 3)
+			else if (difficulty == 3)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 7000);
 			}
-			else if (l4 == 4)
+			else if (difficulty == 4)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 9000);
 			}
@@ -488,20 +482,20 @@ public class TurretGameLogic : MonoBehaviour
 		}), -1)))
 		{
 			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40));
-			int l5 = GameManager.sel_diff;
-			if (l5 == 1)
+			int difficulty = GameManager.sel_diff;
+			if (difficulty == 1)
 			{
 				GameManager.scoreBombers = checked(GameManager.scoreBombers + 1000);
 			}
-			else if (l5 == 2)
+			else if (difficulty == 2)
 			{
 				GameManager.scoreBombers = checked(GameManager.scoreBombers + 2000);
 			}
-			else if (l5 == 3)
+			else if (difficulty == 3)
 			{
 				GameManager.scoreBombers = checked(GameManager.scoreBombers + 3000);
 			}
-			else if (l5 == 4)
+			else if (difficulty == 4)
 			{
 				GameManager.scoreBombers = checked(GameManager.scoreBombers + 4000);
 			}
@@ -527,20 +521,20 @@ public class TurretGameLogic : MonoBehaviour
 		{
 			GameManager.timeLeft = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 10));
 			GameManager.bunkerSDestroyed = checked(GameManager.bunkerSDestroyed + 1);
-			int l6 = GameManager.sel_diff;
-			if (l6 == 1)
+			int difficulty = GameManager.sel_diff;
+			if (difficulty == 1)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 100);
 			}
-			else if (l6 == 2)
+			else if (difficulty == 2)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 200);
 			}
-			else if (l6 == 3)
+			else if (difficulty == 3)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 400);
 			}
-			else if (l6 == 4)
+			else if (difficulty == 4)
 			{
 				GameManager.gameScore = checked(GameManager.gameScore + 800);
 			}
@@ -551,10 +545,10 @@ public class TurretGameLogic : MonoBehaviour
 		}
 		else
 		{
-			string text = l.BlastRadiusHit(l.hitPnt);
-			if (text != null)
+			string turretName = BlastRadiusHit(hitPnt);
+			if (turretName != null)
 			{
-				l.ApplyBlastDamage(text);
+				ApplyBlastDamage(turretName);
 				GameManager.instance.DisplayScore();
 			}
 			else if (GameManager.nukeEnabled)
@@ -573,28 +567,18 @@ public class TurretGameLogic : MonoBehaviour
 
 	public void ApplyDamage(int damage)
 	{
-		TurretGameLogic a = this;
-		a.howMuchArmour = checked(a.howMuchArmour - damage);
-		a.SetGUITextureDisplay(a.howMuchArmour);
-		if (a.howMuchArmour < 0)
+		howMuchArmour = checked(howMuchArmour - damage);
+		SetGUITextureDisplay(howMuchArmour);
+		if (howMuchArmour < 0)
 		{
-			GameObject gameObject = a.MainPanoCamera;
-			Camera camera = gameObject.camera;
-			camera.enabled = true;
-			GameObject gameObject2 = a.NoiseCamera;
-			gameObject = gameObject2;
-			camera = gameObject.camera;
-			camera.enabled = true;
-			GameObject gameObject3 = a.NoiseCamera2;
-			gameObject2 = gameObject3;
-			gameObject = gameObject2;
-			camera = gameObject.camera;
-			camera.enabled = true;
-			a.HelpText.guiText.enabled = true;
-			a.HelpText.guiText.text = "Use your mouse to orbit the playing arena to watch the outcome of the game.\nOr hit Escape to end the game now.";
+			MainPanoCamera.camera.enabled = true;
+			NoiseCamera.camera.enabled = true;
+			NoiseCamera2.camera.enabled = true;
+			HelpText.guiText.enabled = true;
+			HelpText.guiText.text = "Use your mouse to orbit the playing arena to watch the outcome of the game.\nOr hit Escape to end the game now.";
 			GameManager.playerDead = true;
 			GameManager.instance.DisplayScore();
-			UnityEngine.Object.Destroy(a.transform.root.gameObject);
+			UnityEngine.Object.Destroy(transform.root.gameObject);
 		}
 		else
 		{
@@ -604,7 +588,6 @@ public class TurretGameLogic : MonoBehaviour
 
 	public void ApplyDamageToPlayer(object hitType)
 	{
-		TurretGameLogic a = this;
 		if (Runtime.RuntimeServices.EqualityOperator(Runtime.RuntimeServices.GetSlice(hitType, "", new object[]
 		{
 			0
@@ -612,14 +595,14 @@ public class TurretGameLogic : MonoBehaviour
 		{
 			if (GameManager.sel_diff == 1)
 			{
-				a.howMuchArmour = (int)((float)a.howMuchArmour - Mathf.Round(Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", Runtime.RuntimeServices.GetSlice(hitType, "", new object[]
+				howMuchArmour = (int)((float)howMuchArmour - Mathf.Round(Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", Runtime.RuntimeServices.GetSlice(hitType, "", new object[]
 				{
 					1
 				}), 2))));
 			}
 			else
 			{
-				a.howMuchArmour = Runtime.RuntimeServices.UnboxInt32(Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", a.howMuchArmour, Runtime.RuntimeServices.GetSlice(hitType, "", new object[]
+				howMuchArmour = Runtime.RuntimeServices.UnboxInt32(Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", howMuchArmour, Runtime.RuntimeServices.GetSlice(hitType, "", new object[]
 				{
 					1
 				})));
@@ -637,14 +620,14 @@ public class TurretGameLogic : MonoBehaviour
 		{
 			if (GameManager.sel_diff == 1)
 			{
-				a.howMuchArmour = (int)((float)a.howMuchArmour - Mathf.Round(Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", Runtime.RuntimeServices.GetSlice(hitType, "", new object[]
+				howMuchArmour = (int)((float)howMuchArmour - Mathf.Round(Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", Runtime.RuntimeServices.GetSlice(hitType, "", new object[]
 				{
 					1
 				}), 3))));
 			}
 			else
 			{
-				a.howMuchArmour = (int)((float)a.howMuchArmour - Mathf.Round(Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", Runtime.RuntimeServices.GetSlice(hitType, "", new object[]
+				howMuchArmour = (int)((float)howMuchArmour - Mathf.Round(Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", Runtime.RuntimeServices.GetSlice(hitType, "", new object[]
 				{
 					1
 				}), 2))));
@@ -658,48 +641,38 @@ public class TurretGameLogic : MonoBehaviour
 				GameManager.gameScore = 0;
 			}
 		}
-		a.SetGUITextureDisplay(a.howMuchArmour);
-		if (a.howMuchArmour < 0)
+		SetGUITextureDisplay(howMuchArmour);
+		if (howMuchArmour < 0)
 		{
-			GameObject gameObject = a.MainPanoCamera;
-			Camera camera = gameObject.camera;
-			camera.enabled = true;
-			GameObject gameObject2 = a.NoiseCamera;
-			gameObject = gameObject2;
-			camera = gameObject.camera;
-			camera.enabled = true;
-			GameObject gameObject3 = a.NoiseCamera2;
-			gameObject2 = gameObject3;
-			gameObject = gameObject2;
-			camera = gameObject.camera;
-			camera.enabled = true;
-			a.HelpText.guiText.enabled = true;
-			a.HelpText.guiText.text = "Use your mouse to orbit the playing arena to watch the outcome of the game.\nOr hit Escape to end the game.";
+			MainPanoCamera.camera.enabled = true;
+			NoiseCamera.camera.enabled = true;
+			NoiseCamera2.camera.enabled = true;
+			HelpText.guiText.enabled = true;
+			HelpText.guiText.text = "Use your mouse to orbit the playing arena to watch the outcome of the game.\nOr hit Escape to end the game.";
 			GameManager.playerDead = true;
 			GameManager.instance.DisplayScore();
-			UnityEngine.Object.Destroy(a.transform.root.gameObject);
+			UnityEngine.Object.Destroy(transform.root.gameObject);
 		}
 		GameManager.instance.DisplayScore();
-		a.ShakeCamera();
+		ShakeCamera();
 	}
 
 	public string BlastRadiusHit(object hitPos)
 	{
-		Collider[] array = Physics.OverlapSphere((Vector3)hitPos, projectileBlastRadius);
+		Collider[] colliders = Physics.OverlapSphere((Vector3)hitPos, projectileBlastRadius);
 		int i = 0;
-		Collider[] array2 = array;
-		int length = array2.Length;
-		string text = default(string);
+		int length = colliders.Length;
+		string turretName = default(string);
 		while (i < length)
 		{
-			if (array2[i].gameObject.name == "Player")
+			if (colliders[i].gameObject.name == "Player")
 			{
-				text = array2[i].gameObject.name;
+				turretName = colliders[i].gameObject.name;
 				break;
 			}
-			if (array2[i].gameObject.name.IndexOf("cpuTurret") > -1)
+			if (colliders[i].gameObject.name.IndexOf("cpuTurret") > -1)
 			{
-				text = array2[i].gameObject.name;
+				turretName = colliders[i].gameObject.name;
 				break;
 			}
 			checked
@@ -707,18 +680,17 @@ public class TurretGameLogic : MonoBehaviour
 				i++;
 			}
 		}
-		return text;
+		return turretName;
 	}
 
 	public void ApplyBlastDamage(string turretName)
 	{
-		TurretGameLogic k = this;
-		object obj = null;
-		GameObject gameObject = GameObject.Find(turretName);
-		UnityScript.Lang.Array array = new UnityScript.Lang.Array(new object[]
+		object towerLogic = null;
+		GameObject turret = GameObject.Find(turretName);
+		UnityScript.Lang.Array hitTypeAndDamage = new UnityScript.Lang.Array(new object[]
 		{
 			1,
-			k.radiusDamage
+			radiusDamage
 		});
 		checked
 		{
@@ -726,22 +698,22 @@ public class TurretGameLogic : MonoBehaviour
 			{
 				if (GameManager.whichLevel != "MonolithLevel")
 				{
-					k.ApplyDamage(k.radiusDamage);
+					ApplyDamage(radiusDamage);
 				}
 				else
 				{
-					k.ApplyDamage(1);
+					ApplyDamage(1);
 				}
 				GameManager.gameScore -= 50;
-				k.ShakeCamera();
+				ShakeCamera();
 				GameManager.playWhichTurretSound = "radiusHit";
 			}
 			else
 			{
-				obj = gameObject.gameObject.GetComponent(typeof(CPUTowerGameLogic));
-				UnityRuntimeServices.Invoke(obj, "ApplyDamageFromPlayer", new object[]
+				towerLogic = turret.gameObject.GetComponent(typeof(CPUTowerGameLogic));
+				UnityRuntimeServices.Invoke(towerLogic, "ApplyDamageFromPlayer", new object[]
 				{
-					array
+					hitTypeAndDamage
 				}, typeof(MonoBehaviour));
 				int sel_diff = GameManager.sel_diff;
 				if (sel_diff == 1)
