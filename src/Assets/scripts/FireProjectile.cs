@@ -36,7 +36,6 @@ public class FireProjectile : UnityEngine.MonoBehaviour {
 
 	public FireProjectile ()
 	{
-		FireProjectile _ = this;
 		___initializer();
 	}
 
@@ -50,14 +49,13 @@ public class FireProjectile : UnityEngine.MonoBehaviour {
 
 	public void Update ()
 	{
-		FireProjectile _ = this;
 		if (UnityEngine.Input.GetButtonUp("StoreRotation"))
 		{
 			if (!(GameManager.storeMuzzState))
 			{
 				GameManager.storeMuzzState = true;
 				GameManager.muzzReset = false;
-				_.vel = FireProjectile.muzzleVelocity;
+				vel = FireProjectile.muzzleVelocity;
 			}
 			else
 			{
@@ -68,11 +66,11 @@ public class FireProjectile : UnityEngine.MonoBehaviour {
 		if (GameManager.muzzReset)
 		{
 			float dif;
-			dif = UnityEngine.Mathf.Abs(_.vel - FireProjectile.muzzleVelocity);
+			dif = UnityEngine.Mathf.Abs(vel - FireProjectile.muzzleVelocity);
 			if (dif > 0.01f)
 			{
-				FireProjectile.muzzleVelocity = UnityEngine.Mathf.Lerp(FireProjectile.muzzleVelocity, _.vel, UnityEngine.Time.deltaTime * ((int) (5)));
-				_.SetGUITextureDisplay(((int) (FireProjectile.muzzleVelocity)));
+				FireProjectile.muzzleVelocity = UnityEngine.Mathf.Lerp(FireProjectile.muzzleVelocity, vel, UnityEngine.Time.deltaTime * 5);
+				SetGUITextureDisplay(((int) (FireProjectile.muzzleVelocity)));
 			}
 			else
 			{
@@ -81,9 +79,9 @@ public class FireProjectile : UnityEngine.MonoBehaviour {
 		}
 		if (GameManager.sel_turret == 1 && UnityEngine.Input.GetButton("ProjectileDestruct"))
 		{
-			if (_.instantiatedProjectile)
+			if (instantiatedProjectile)
 			{
-				_.instantiatedProjectile.gameObject.SendMessage("SelfDestruct");
+				instantiatedProjectile.gameObject.SendMessage("SelfDestruct");
 			}
 			if (GameManager.nukeEnabled)
 			{
@@ -94,34 +92,34 @@ public class FireProjectile : UnityEngine.MonoBehaviour {
 		{
 			if (UnityEngine.Input.GetButtonUp("NudgeLeft"))
 			{
-				if (_.instantiatedProjectile)
+				if (instantiatedProjectile)
 				{
-					_.instantiatedProjectile.velocity -= _.transform.TransformDirection(new UnityEngine.Vector3(((float) (1f)), ((float) (0)), ((float) (0))));
+					instantiatedProjectile.velocity -= transform.TransformDirection(new UnityEngine.Vector3(1f, 0f, 0f));
 				}
 			}
 			else if (UnityEngine.Input.GetButtonUp("NudgeRight"))
 			{
-				if (_.instantiatedProjectile)
+				if (instantiatedProjectile)
 				{
-					_.instantiatedProjectile.velocity += _.transform.TransformDirection(new UnityEngine.Vector3(((float) (1f)), ((float) (0)), ((float) (0))));
+					instantiatedProjectile.velocity += transform.TransformDirection(new UnityEngine.Vector3(1f, 0f, 0f));
 				}
 			}
 		}
 		if (UnityEngine.Input.GetButtonDown("SetMegaBlast") && !(GameManager.playerFired))
 		{
-			_.StartCoroutine_Auto(_.ArmMegaBlast().GetEnumerator());
+			StartCoroutine_Auto(ArmMegaBlast().GetEnumerator());
 		}
 		if (GameManager.missileAvailable > 0 && UnityEngine.Input.GetButtonDown("LaunchMissile") && !(GameManager.playerFired))
 		{
-			_.StartCoroutine_Auto(_.LaunchMissile().GetEnumerator());
+			StartCoroutine_Auto(LaunchMissile().GetEnumerator());
 		}
 		if (UnityEngine.Input.GetButtonDown("Fire") && !(GameManager.shieldState) && !(GameManager.playerFired))
 		{
-			_.StartCoroutine_Auto(_.Fire().GetEnumerator());
+			StartCoroutine_Auto(Fire().GetEnumerator());
 		}
 		if (GameManager.go_mouse != 0 && UnityEngine.Input.GetButtonDown("FireM") && !(GameManager.shieldState) && !(GameManager.playerFired))
 		{
-			_.StartCoroutine_Auto(_.Fire().GetEnumerator());
+			StartCoroutine_Auto(Fire().GetEnumerator());
 		}
 		if (UnityEngine.Input.GetButton("FastModifier"))
 		{
@@ -141,19 +139,19 @@ public class FireProjectile : UnityEngine.MonoBehaviour {
 			wheel = UnityEngine.Input.GetAxis("Mouse Scrollwheel");
 			if (!(wheel == 0f))
 			{
-				FireProjectile.muzzleVelocity = UnityEngine.Mathf.Clamp(FireProjectile.muzzleVelocity + wheel * muzzSpeed * UnityEngine.Time.deltaTime, ((int) (10)), _.maxMuzzleVelocity);
-				_.SetGUITextureDisplay(((int) (FireProjectile.muzzleVelocity)));
+				FireProjectile.muzzleVelocity = UnityEngine.Mathf.Clamp(FireProjectile.muzzleVelocity + wheel * muzzSpeed * UnityEngine.Time.deltaTime, 10, maxMuzzleVelocity);
+				SetGUITextureDisplay(((int) (FireProjectile.muzzleVelocity)));
 			}
 		}
 		if (UnityEngine.Input.GetButton("VelocityUp"))
 		{
-			FireProjectile.muzzleVelocity = UnityEngine.Mathf.Clamp(FireProjectile.muzzleVelocity + ((float) (0.1f)) * muzzSpeed * UnityEngine.Time.deltaTime, ((int) (10)), _.maxMuzzleVelocity);
-			_.SetGUITextureDisplay(((int) (FireProjectile.muzzleVelocity)));
+			FireProjectile.muzzleVelocity = UnityEngine.Mathf.Clamp(FireProjectile.muzzleVelocity + 0.1f * muzzSpeed * UnityEngine.Time.deltaTime, 10, maxMuzzleVelocity);
+			SetGUITextureDisplay(((int) (FireProjectile.muzzleVelocity)));
 		}
 		if (UnityEngine.Input.GetButton("VelocityDown"))
 		{
-			FireProjectile.muzzleVelocity = UnityEngine.Mathf.Clamp(FireProjectile.muzzleVelocity - ((float) (0.10f)) * muzzSpeed * UnityEngine.Time.deltaTime, ((int) (10)), _.maxMuzzleVelocity);
-			_.SetGUITextureDisplay(((int) (FireProjectile.muzzleVelocity)));
+			FireProjectile.muzzleVelocity = UnityEngine.Mathf.Clamp(FireProjectile.muzzleVelocity - 0.10f * muzzSpeed * UnityEngine.Time.deltaTime, 10, maxMuzzleVelocity);
+			SetGUITextureDisplay(((int) (FireProjectile.muzzleVelocity)));
 		}
 	}
 
