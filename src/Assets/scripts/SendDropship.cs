@@ -24,7 +24,6 @@ public class SendDropship : UnityEngine.MonoBehaviour {
 
 	public SendDropship ()
 	{
-		SendDropship _ = this;
 		___initializer();
 	}
 
@@ -39,10 +38,10 @@ public class SendDropship : UnityEngine.MonoBehaviour {
 		hit = default(UnityEngine.RaycastHit);
 		UnityEngine.Vector3 dropCast = default(UnityEngine.Vector3);
 		dropCast = new UnityEngine.Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(dropFrom, "x")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(dropTo, "y")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(dropFrom, "z")));
-		int t;
-		t = 0;
-		int t2;
-		t2 = 0;
+		int whichAxis;
+		whichAxis = 0;
+		int whichWay;
+		whichWay = 0;
 		int dx;
 		dx = 0;
 		int dz;
@@ -65,11 +64,11 @@ public class SendDropship : UnityEngine.MonoBehaviour {
 			else
 			{
 				count = checked(count + 1);
-				t = UnityEngine.Random.Range(1, 10);
-				t2 = UnityEngine.Random.Range(1, 10);
-				if (t2 < 6)
+				whichAxis = UnityEngine.Random.Range(1, 10);
+				whichWay = UnityEngine.Random.Range(1, 10);
+				if (whichWay < 6)
 				{
-					if (t < 6)
+					if (whichAxis < 6)
 					{
 						dx = checked(dx - 2);
 					}
@@ -78,7 +77,7 @@ public class SendDropship : UnityEngine.MonoBehaviour {
 						dz = checked(dz - 2);
 					}
 				}
-				else if (t < 6)
+				else if (whichAxis < 6)
 				{
 					dx = checked(dx + 2);
 				}
@@ -94,22 +93,20 @@ public class SendDropship : UnityEngine.MonoBehaviour {
 
 	public void RandomTowerPlacement (object id)
 	{
-		SendDropship _ = this;
 		object cpu;
-		cpu = null;
-		cpu = UnityEngine.Object.Instantiate(((UnityEngine.Object) (_.ReturnEnemy())), new UnityEngine.Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(_.rPosition, "x")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(_.rPosition, "y")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(_.rPosition, "z"))), UnityEngine.Quaternion.identity);
+		cpu = UnityEngine.Object.Instantiate(ReturnEnemy(), new UnityEngine.Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(rPosition, "x")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(rPosition, "y")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(rPosition, "z"))), UnityEngine.Quaternion.identity);
 		GameManager.enemiesFought = checked(GameManager.enemiesFought + 1);
 		Boo.Lang.Runtime.RuntimeServices.SetProperty(cpu, "name", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "cpuTurret", id));
 		GameManager.cpuTurretTable.Add(Boo.Lang.Runtime.RuntimeServices.GetProperty(cpu, "name"), "");
-		UnityScript.Lang.UnityRuntimeServices.Invoke(_.GameLogicController, "SendMessage", new object[] {"TurretHUDDisplay"}, typeof(UnityEngine.MonoBehaviour));
+		UnityScript.Lang.UnityRuntimeServices.Invoke(GameLogicController, "SendMessage", new object[] {"TurretHUDDisplay"}, typeof(UnityEngine.MonoBehaviour));
 		object cpuAI;
 		cpuAI = UnityScript.Lang.UnityRuntimeServices.Invoke(cpu, "GetComponent", new object[] {typeof(CPUTurretAI)}, typeof(UnityEngine.MonoBehaviour));
 		UnityScript.Lang.UnityRuntimeServices.Invoke(cpuAI, "StoreHuntTime", new object[] {1}, typeof(UnityEngine.MonoBehaviour));
 		if (!(GameManager.playerDead))
 		{
-			int t;
-			t = UnityEngine.Random.Range(1, 10);
-			if (t < 6)
+			int roll;
+			roll = UnityEngine.Random.Range(1, 10);
+			if (roll < 6)
 			{
 				GameManager.selectPlayer = true;
 			}
@@ -136,21 +133,19 @@ public class SendDropship : UnityEngine.MonoBehaviour {
 	{
 		int r;
 		r = UnityEngine.Random.Range(1, 5);
-		int temp_1;
-		temp_1 = r;
-		if (temp_1 == 1)
+		if (r == 1)
 		{
 			return this.cpuPrefab1;
 		}
-		else if (temp_1 == 2)
+		else if (r == 2)
 		{
 			return this.cpuPrefab2;
 		}
-		else if (temp_1 == 3)
+		else if (r == 3)
 		{
 			return this.cpuPrefab3;
 		}
-		else if (temp_1 == 4)
+		else if (r == 4)
 		{
 			return this.cpuPrefab4;
 		}
