@@ -30,7 +30,6 @@ public class CameraShake : UnityEngine.MonoBehaviour {
 
 	public CameraShake ()
 	{
-		CameraShake _ = this;
 		___initializer();
 	}
 
@@ -60,7 +59,7 @@ public class CameraShake : UnityEngine.MonoBehaviour {
 			angles = this.transform.eulerAngles;
 			angles.z = newZ;
 			this.transform.eulerAngles = angles;
-			if (wobbleAmountThisFrame > (3.1415927f * 2))
+			if (wobbleAmountThisFrame > (UnityEngine.Mathf.PI * 2))
 			{
 				this.hitTime = ((float) (UnityEngine.Time.time));
 				this.wobbleDistance *= this.distanceDecrease;
