@@ -8,28 +8,27 @@ public class explodeAI : UnityEngine.MonoBehaviour {
 
 	public explodeAI ()
 	{
-		explodeAI _ = this;
 		___initializer();
 	}
 
 	public void Start ()
 	{
 		{
-			int temp_4;
-			temp_4 = GameManager.sel_diff;
-			if (temp_4 == 1)
+			int difficulty;
+			difficulty = GameManager.sel_diff;
+			if (difficulty == 1)
 			{
 				this.explosionDamage = 40f;
 			}
-			else if (temp_4 == 2)
+			else if (difficulty == 2)
 			{
 				this.explosionDamage = 60f;
 			}
-			else if (temp_4 == 3)
+			else if (difficulty == 3)
 			{
 				this.explosionDamage = 80f;
 			}
-			else if (temp_4 == 4)
+			else if (difficulty == 4)
 			{
 				this.explosionDamage = 100f;
 			}
@@ -57,11 +56,9 @@ public class explodeAI : UnityEngine.MonoBehaviour {
 		float damage;
 		int i;
 		i = 0;
-		UnityEngine.Collider[] tempEnum_6;
-		tempEnum_6 = colliders;
-		while (i < tempEnum_6.Length)
+		while (i < colliders.Length)
 		{
-			hit = tempEnum_6[i];
+			hit = colliders[i];
 			if (hit.transform.gameObject.name.IndexOf("project") > -1)
 			{
 				closestPoint = hit.ClosestPointOnBounds(((UnityEngine.Vector3) (hitPoint)));
