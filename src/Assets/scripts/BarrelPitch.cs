@@ -26,7 +26,6 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 
 	public BarrelPitch ()
 	{
-		BarrelPitch _ = this;
 		___initializer();
 	}
 
@@ -38,8 +37,6 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 
 	public void Update ()
 	{
-		BarrelPitch shim;
-		shim = this;
 		if (UnityEngine.Input.GetButtonUp("StoreRotation"))
 		{
 			if (!(GameManager.storePRotationState))
@@ -85,21 +82,21 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 			}
 			if (UnityEngine.Input.GetButton("PitchUp"))
 			{
-				shim.PitchMe("up", "key");
+				PitchMe("up", "key");
 			}
 			else if (UnityEngine.Input.GetButton("PitchDown"))
 			{
-				shim.PitchMe("down", "key");
+				PitchMe("down", "key");
 			}
 			if (GameManager.go_mouse != 0)
 			{
 				if (UnityEngine.Input.GetAxis("PitchM") > 0)
 				{
-					shim.PitchMe("up", "mouse");
+					PitchMe("up", "mouse");
 				}
 				else if (UnityEngine.Input.GetAxis("PitchM") < 0)
 				{
-					shim.PitchMe("down", "mouse");
+					PitchMe("down", "mouse");
 				}
 			}
 		}
@@ -107,9 +104,7 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 
 	public void PitchMe (object pitchDir, object from)
 	{
-		object temp_6;
-		temp_6 = pitchDir;
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(temp_6, "up"))
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(pitchDir, "up"))
 		{
 			this.deltaAngle = this.tiltSpeed * UnityEngine.Time.deltaTime;
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(from, "mouse"))
@@ -124,7 +119,7 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(this.shootFrom, "eulerAngles", new UnityEngine.Vector3(this.transform.eulerAngles.x, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(this.shootFrom, "eulerAngles"), "y")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(this.shootFrom, "eulerAngles"), "z"))));
 			}
 		}
-		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(temp_6, "down"))
+		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(pitchDir, "down"))
 		{
 			this.deltaAngle = this.tiltSpeed * ((int) (-1)) * UnityEngine.Time.deltaTime;
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(from, "mouse"))

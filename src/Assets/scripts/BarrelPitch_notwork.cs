@@ -18,7 +18,6 @@ public class BarrelPitch_notwork : UnityEngine.MonoBehaviour {
 
 	public BarrelPitch_notwork ()
 	{
-		BarrelPitch_notwork _ = this;
 		___initializer();
 	}
 
@@ -29,15 +28,13 @@ public class BarrelPitch_notwork : UnityEngine.MonoBehaviour {
 
 	public void Update ()
 	{
-		BarrelPitch_notwork shim;
-		shim = this;
 		if (UnityEngine.Input.GetButton("PitchUp"))
 		{
-			shim.PitchMe("up");
+			PitchMe("up");
 		}
 		else if (UnityEngine.Input.GetButton("PitchDown"))
 		{
-			shim.PitchMe("down");
+			PitchMe("down");
 		}
 	}
 
