@@ -315,7 +315,6 @@ public class CPUTurretAI : MonoBehaviour
 	
 	public  	void     ExplosionPoint(UnityEngine.Collision collision)
 	{
-		CPUTurretAI self = this;
 		hitPnt   =   collision.contacts[0].point;
 		bool    alreadyDmged   =   false;
 		bool    done           =   false;
@@ -328,7 +327,7 @@ public class CPUTurretAI : MonoBehaviour
 				{
 					UnityRuntimeServices.Invoke((collision).collider, "SendMessage",new object[]{"ApplyDamageToPlayer", dmgInfo}, typeof(MonoBehaviour));
 					hitTarget   =   true;
-					self.ShakePlayerCamera();
+					ShakePlayerCamera();
 					done        =   true;
 				}
 				else
@@ -341,10 +340,10 @@ public class CPUTurretAI : MonoBehaviour
 					}
 					else
 					{
-						object yay   =   self.BlastRadiusHit(hitPnt);
+						object yay   =   BlastRadiusHit(hitPnt);
 						if (yay != null)
 						{
-							self.ApplyBlastDamage(yay);
+							ApplyBlastDamage(yay);
 						}
 						done         =   true;
 					}
@@ -414,7 +413,6 @@ public class CPUTurretAI : MonoBehaviour
 	
 	public  	void     ApplyBlastDamage(object turretName)
 	{
-		CPUTurretAI self = this;
 			object  lg   =   null;
 			Array   bdmg   =   new Array(new object[]{0, radiusDamage});
 			GameObject obj = GameObject.Find((string)turretName);
@@ -422,7 +420,7 @@ public class CPUTurretAI : MonoBehaviour
 			{	
 				lg = obj.gameObject.GetComponent(typeof(TurretGameLogic));
 				UnityRuntimeServices.Invoke(lg,"ApplyDamageToPlayer",new object[]{bdmg}, typeof(MonoBehaviour));
-				self.ShakePlayerCamera();
+				ShakePlayerCamera();
 			}
 			else
 			{
@@ -440,13 +438,12 @@ public class CPUTurretAI : MonoBehaviour
 	
 	public  	void     CheckHitDistanceAndAdjustPitch(object num)
 	{
-		CPUTurretAI self = this;
-		float   checker   =   Mathf.Round(self.ToPositive(RuntimeServices.InvokeBinaryOperator("op_Subtraction", prevMuzzleVelocity, muzzleVelocity)));
+		float   checker   =   Mathf.Round(ToPositive(RuntimeServices.InvokeBinaryOperator("op_Subtraction", prevMuzzleVelocity, muzzleVelocity)));
 		if (!(hitTarget) && !(checker  >  4))
 		{
-			self.SetPitch("adjust",num);
-			float   converted   =   self.ToPositive(minAngle);
-			float   multiplyer  =   self.ToPositive(num)/converted;
+			SetPitch("adjust",num);
+			float   converted   =   ToPositive(minAngle);
+			float   multiplyer  =   ToPositive(num)/converted;
 			muzzleVelocity   =   RuntimeServices.InvokeBinaryOperator("op_Multiply", muzzleVelocity, 1 + multiplyer);
 		}
 	}

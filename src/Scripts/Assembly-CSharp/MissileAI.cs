@@ -22,8 +22,7 @@ public class MissileAI : MonoBehaviour
 	public int maxflightspeed =25000 ;
 	public MissileAI()
 	{
-		MissileAI self = this;
-		self.___initializer();
+		___initializer();
 	}
 	public void Start()
 	{
@@ -32,10 +31,9 @@ public class MissileAI : MonoBehaviour
 	}
 	public void FixedUpdate()
 	{
-		MissileAI self = this;
 		if (flytime > totalflighttime && !falling)
 		{
-			self.fallfromSky();
+			fallfromSky();
 		}
 		if (destroyMe)
 		{
@@ -56,7 +54,7 @@ public class MissileAI : MonoBehaviour
 			}
 			else
 			{
-				target = self.FindClosestEnemy().transform;
+				target = FindClosestEnemy().transform;
 			}
 			if (falling)
 			{
@@ -131,7 +129,6 @@ public class MissileAI : MonoBehaviour
 	}
 	public void OnCollisionEnter(Collision collision)
 	{
-		MissileAI self = this;
 		GameObject gameObject = GameObject.Find("Player");
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.Invoke(RuntimeServices.GetProperty(collision.collider, "name"), "IndexOf", new object[] {"Terrain"}), -1)))
 		{
@@ -142,7 +139,7 @@ public class MissileAI : MonoBehaviour
 			GameManager.fromMissile = true;
 			gameObject.SendMessage("ExplosionPointPlayer", collision);
 		}
-		self.endIt();
+		endIt();
 	}
 	public void endIt()
 	{

@@ -15,16 +15,14 @@ public class MissileAI_Working : MonoBehaviour
 	public float totalflighttime =25 ;
 	public MissileAI_Working()
 	{
-		MissileAI_Working self = this;
-		self.___initializer();
+		___initializer();
 	}
 	public void Start() => rigidbody.freezeRotation = true;
 	public void FixedUpdate()
 	{
-		MissileAI_Working self = this;
 		if (flytime > totalflighttime)
 		{
-			self.endIt();
+			endIt();
 		}
 		if (destroyMe)
 		{
@@ -43,9 +41,9 @@ public class MissileAI_Working : MonoBehaviour
 			{
 				flytime += Time.deltaTime;
 			}
-			else if ((bool)(self.FindClosestEnemy()))
+			else if ((bool)(FindClosestEnemy()))
 			{
-				target = self.FindClosestEnemy().transform;
+				target = FindClosestEnemy().transform;
 				Debug.Log(RuntimeServices.op_Addition("Found enemy: ", ((UnityEngine.Object)target.transform.root).name));
 			}
 			Vector3 vector = transform.TransformDirection(Vector3.forward);
@@ -101,8 +99,7 @@ public class MissileAI_Working : MonoBehaviour
 	}
 	public void OnCollisionEnter(Collision collision)
 	{
-		MissileAI_Working self = this;
-		self.endIt();
+		endIt();
 	}
 	public void endIt()
 	{

@@ -21,8 +21,7 @@ public class MissileAI_old : MonoBehaviour
 	public Camera myCamera ;
 	public MissileAI_old()
 	{
-		MissileAI_old self = this;
-		self.___initializer();
+		___initializer();
 	}
 	public void Start()
 	{
@@ -34,7 +33,6 @@ public class MissileAI_old : MonoBehaviour
 	}
 	public void FixedUpdate()
 	{
-		MissileAI_old self = this;
 		if (destroyMe)
 		{
 			world2screen.cam = null;
@@ -66,7 +64,7 @@ public class MissileAI_old : MonoBehaviour
 		}
 		else if (enemytolookat == null)
 		{
-			enemytolookat = self.FindClosestEnemy();
+			enemytolookat = FindClosestEnemy();
 			if (enemytolookat != null)
 			{
 				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Found enemy: ", ((UnityEngine.Object)enemytolookat.transform.root).name), "  "), enemytolookat.transform.position));

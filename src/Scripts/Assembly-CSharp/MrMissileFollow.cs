@@ -13,8 +13,7 @@ public class MrMissileFollow : MonoBehaviour
 	public float flytime =0 ;
 	public MrMissileFollow()
 	{
-		MrMissileFollow self = this;
-		self.___initializer();
+		___initializer();
 	}
 	public void Awake()
 	{

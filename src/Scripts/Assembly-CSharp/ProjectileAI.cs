@@ -16,8 +16,7 @@ public class ProjectileAI : MonoBehaviour
 	public Camera myCamera ;
 	public ProjectileAI()
 	{
-		ProjectileAI self = this;
-		self.___initializer();
+		___initializer();
 	}
 	public void Start() => world2screen.cam = myCamera;
 	public void FixedUpdate()

@@ -22,8 +22,7 @@ public class SetSmudge : MonoBehaviour
 	}
 	public SetSmudge()
 	{
-		SetSmudge self = this;
-		self.___initializer();
+		___initializer();
 	}
 	public void Main()
 	{
