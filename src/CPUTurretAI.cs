@@ -240,8 +240,8 @@ public class CPUTurretAI : MonoBehaviour
 		}
 		else if (RuntimeServices.EqualityOperator(option, "random" ))
 		{
-			float   ffr    =   360 + minAngle;
-			pitch       =   UnityRuntimeServices.Invoke(typeof(Random), "Range",new object[]{ffr, 360}, typeof(MonoBehaviour));
+			float   lowestPitch    =   360 + minAngle;
+			pitch       =   UnityRuntimeServices.Invoke(typeof(Random), "Range",new object[]{lowestPitch, 360}, typeof(MonoBehaviour));
 			if (barrelChild.transform != null)
 			{
 				barrelChild.eulerAngles   =   new Vector3(RuntimeServices.UnboxSingle(pitch), barrelChild.eulerAngles.y, barrelChild.eulerAngles.z);
@@ -268,37 +268,37 @@ public class CPUTurretAI : MonoBehaviour
 			}
 			else if (RuntimeServices.EqualityOperator(option, "hunt" ))
 			{
-				object    they         =   null;
-				object    they2        =   null;
+				object    maxVelocity         =   null;
+				object    minVelocity        =   null;
 				projectileShot   =   true;
 				float   probDist   =   Vector3.Distance(new Vector3(RuntimeServices.UnboxSingle(RuntimeServices.GetProperty(turretToKill, "x")),0,RuntimeServices.UnboxSingle(RuntimeServices.GetProperty(turretToKill, "z"))),transform.position);
 				if (!(probDist  <   70))
 				{
-					they    =   30 * dumbness;
-					they2   =   20 * dumbness;
+					maxVelocity    =   30 * dumbness;
+					minVelocity   =   20 * dumbness;
 				}
 				else
 				{
 					if (!(probDist  <   50))
 					{
-						they    =   25 * dumbness;
-						they2   =   15 * dumbness;
+						maxVelocity    =   25 * dumbness;
+						minVelocity   =   15 * dumbness;
 					}
 					else
 					{
 						if (!(probDist  <   30))
 						{
-							they    =   20 * dumbness;
-							they2   =   10 * dumbness;
+							maxVelocity    =   20 * dumbness;
+							minVelocity   =   10 * dumbness;
 						}
 						else
 						{
-							they    =   15 * dumbness;
-							they2   =   5 * dumbness;
+							maxVelocity    =   15 * dumbness;
+							minVelocity   =   5 * dumbness;
 						}
 					}
 				}
-				muzzleVelocity   =   UnityRuntimeServices.Invoke(typeof(Random), "Range",new object[]{they2, they}, typeof(MonoBehaviour));
+				muzzleVelocity   =   UnityRuntimeServices.Invoke(typeof(Random), "Range",new object[]{minVelocity, maxVelocity}, typeof(MonoBehaviour));
 			}
 			else if (RuntimeServices.EqualityOperator(option, "march" ))
 			{
@@ -340,10 +340,10 @@ public class CPUTurretAI : MonoBehaviour
 					}
 					else
 					{
-						object yay   =   BlastRadiusHit(hitPnt);
-						if (yay != null)
+						object blastVictim   =   BlastRadiusHit(hitPnt);
+						if (blastVictim != null)
 						{
-							ApplyBlastDamage(yay);
+							ApplyBlastDamage(blastVictim);
 						}
 						done         =   true;
 					}
@@ -395,17 +395,17 @@ public class CPUTurretAI : MonoBehaviour
 	{
 			const string cpuTurret = "cpuTurret";
 		Collider[]   around   =   Physics.OverlapSphere((Vector3)hitPos, projectileBlastRadius);
-		Collider    ycoll;
+		Collider    nearby;
 		for(int index = 0; index < around.Length; ++index)
 		{
-			ycoll = around[index];
-			if ((ycoll).gameObject.name   ==   "Player")
+			nearby = around[index];
+			if ((nearby).gameObject.name   ==   "Player")
 			{
-				return (ycoll).gameObject.name;
+				return (nearby).gameObject.name;
 			}
-			if (((ycoll).gameObject.name).IndexOf(cpuTurret)  >  (- 1) && (ycoll).gameObject.name   !=    transform.name)
+			if (((nearby).gameObject.name).IndexOf(cpuTurret)  >  (- 1) && (nearby).gameObject.name   !=    transform.name)
 			{
-				return (ycoll).gameObject.name;
+				return (nearby).gameObject.name;
 			}
 		}
 		return null;
@@ -413,19 +413,19 @@ public class CPUTurretAI : MonoBehaviour
 	
 	public  	void     ApplyBlastDamage(object turretName)
 	{
-			object  lg   =   null;
-			Array   bdmg   =   new Array(new object[]{0, radiusDamage});
+			object  logic   =   null;
+			Array   blastDmgInfo   =   new Array(new object[]{0, radiusDamage});
 			GameObject obj = GameObject.Find((string)turretName);
 			if (RuntimeServices.EqualityOperator(turretName, "Player"))
 			{	
-				lg = obj.gameObject.GetComponent(typeof(TurretGameLogic));
-				UnityRuntimeServices.Invoke(lg,"ApplyDamageToPlayer",new object[]{bdmg}, typeof(MonoBehaviour));
+				logic = obj.gameObject.GetComponent(typeof(TurretGameLogic));
+				UnityRuntimeServices.Invoke(logic,"ApplyDamageToPlayer",new object[]{blastDmgInfo}, typeof(MonoBehaviour));
 				ShakePlayerCamera();
 			}
 			else
 			{
-				lg   =   obj.gameObject.GetComponent(typeof(CPUTowerGameLogic));
-				UnityRuntimeServices.Invoke(lg,"ApplyDamage",new object[]{radiusDamage}, typeof(MonoBehaviour));
+				logic   =   obj.gameObject.GetComponent(typeof(CPUTowerGameLogic));
+				UnityRuntimeServices.Invoke(logic,"ApplyDamage",new object[]{radiusDamage}, typeof(MonoBehaviour));
 			}
 	}
 	

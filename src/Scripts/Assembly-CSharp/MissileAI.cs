@@ -60,11 +60,11 @@ public class MissileAI : MonoBehaviour
 			{
 				rigidbody.AddForce(Vector3.down * (Time.deltaTime * 20000));
 			}
-			Vector3 vector = transform.TransformDirection(Vector3.forward);
-			Vector3 vector2 = absoluteTargetPoint - transform.position;
-			vector2 = Vector3.RotateTowards(vector, vector2, rotationSpeed * 0.017453292f * Time.deltaTime, 3);
-			rigidbody.AddForce(vector2 * (Time.deltaTime * flightspeed));
-			transform.rotation = Quaternion.LookRotation(vector2);
+			Vector3 facing = transform.TransformDirection(Vector3.forward);
+			Vector3 heading = absoluteTargetPoint - transform.position;
+			heading = Vector3.RotateTowards(facing, heading, rotationSpeed * 0.017453292f * Time.deltaTime, 3);
+			rigidbody.AddForce(heading * (Time.deltaTime * flightspeed));
+			transform.rotation = Quaternion.LookRotation(heading);
 			if ((bool)(target) && Physics.Linecast(transform.position, absoluteTargetPoint, out hit) && hit.transform.root.name != target.root.name)
 			{
 				rigidbody.AddForce(Vector3.up * (flightspeed / 5 * Time.deltaTime));
@@ -93,51 +93,51 @@ public class MissileAI : MonoBehaviour
 	}
 	public GameObject FindClosestEnemy()
 	{
-		GameObject[] array = null;
-		GameObject[] array2 = null;
-		GameObject[] array3 = null;
-		GameObject[] array4 = null;
-		array = GameObject.FindGameObjectsWithTag("cpu");
-		array2 = GameObject.FindGameObjectsWithTag("bomber");
-		array3 = GameObject.FindGameObjectsWithTag("dropship");
-		array4 = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)(GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)array, (Array)array2), (Array)array3);
-		GameObject gameObject = null;
-		float num = float.PositiveInfinity;
-		foreach (GameObject gameObject2 in array4)
+		GameObject[] cpus = null;
+		GameObject[] bombers = null;
+		GameObject[] dropships = null;
+		GameObject[] enemies = null;
+		cpus = GameObject.FindGameObjectsWithTag("cpu");
+		bombers = GameObject.FindGameObjectsWithTag("bomber");
+		dropships = GameObject.FindGameObjectsWithTag("dropship");
+		enemies = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)(GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)cpus, (Array)bombers), (Array)dropships);
+		GameObject closest = null;
+		float closestDistance = float.PositiveInfinity;
+		foreach (GameObject enemy in enemies)
 		{
-			if (((UnityEngine.Object)gameObject2.transform).name.IndexOf("Bomb") > -1)
+			if (((UnityEngine.Object)enemy.transform).name.IndexOf("Bomb") > -1)
 			{
-				return gameObject2;
+				return enemy;
 			}
-			if (((UnityEngine.Object)gameObject2.transform).name.IndexOf("mrdrop") > -1)
+			if (((UnityEngine.Object)enemy.transform).name.IndexOf("mrdrop") > -1)
 			{
-				return gameObject2;
+				return enemy;
 			}
-			float num2 = Vector3.Distance(gameObject2.transform.position, transform.position);
-			if (num2 < num)
+			float distance = Vector3.Distance(enemy.transform.position, transform.position);
+			if (distance < closestDistance)
 			{
-				gameObject = gameObject2;
-				num = num2;
+				closest = enemy;
+				closestDistance = distance;
 			}
 		}
-		if ((bool)(gameObject))
+		if ((bool)(closest))
 		{
-			return gameObject;
+			return closest;
 		}
-		GameObject gameObject3 = GameObject.Find("GameTerrain");
-		return gameObject3;
+		GameObject terrain = GameObject.Find("GameTerrain");
+		return terrain;
 	}
 	public void OnCollisionEnter(Collision collision)
 	{
-		GameObject gameObject = GameObject.Find("Player");
+		GameObject player = GameObject.Find("Player");
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.Invoke(RuntimeServices.GetProperty(collision.collider, "name"), "IndexOf", new object[] {"Terrain"}), -1)))
 		{
 			UnityEngine.Object.Instantiate(explosionLandSeaPrefab, transform.position, transform.rotation);
 		}
-		else if (gameObject != null)
+		else if (player != null)
 		{
 			GameManager.fromMissile = true;
-			gameObject.SendMessage("ExplosionPointPlayer", collision);
+			player.SendMessage("ExplosionPointPlayer", collision);
 		}
 		endIt();
 	}

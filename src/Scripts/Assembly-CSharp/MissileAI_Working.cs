@@ -46,17 +46,17 @@ public class MissileAI_Working : MonoBehaviour
 				target = FindClosestEnemy().transform;
 				Debug.Log(RuntimeServices.op_Addition("Found enemy: ", ((UnityEngine.Object)target.transform.root).name));
 			}
-			Vector3 vector = transform.TransformDirection(Vector3.forward);
-			Vector3 vector2 = absoluteTargetPoint - transform.position;
-			vector2 = Vector3.RotateTowards(vector, vector2, rotationSpeed * 0.017453292f * Time.deltaTime, 3);
-			rigidbody.AddForce(vector2 * (flytime * 2));
+			Vector3 facing = transform.TransformDirection(Vector3.forward);
+			Vector3 heading = absoluteTargetPoint - transform.position;
+			heading = Vector3.RotateTowards(facing, heading, rotationSpeed * 0.017453292f * Time.deltaTime, 3);
+			rigidbody.AddForce(heading * (flytime * 2));
 			if (flytime < 1f)
 			{
 				transform.rotation = Quaternion.LookRotation(rigidbody.velocity);
 			}
 			else
 			{
-				transform.rotation = Quaternion.LookRotation(vector2);
+				transform.rotation = Quaternion.LookRotation(heading);
 			}
 		}
 	}
@@ -74,28 +74,28 @@ public class MissileAI_Working : MonoBehaviour
 	}
 	public GameObject FindClosestEnemy()
 	{
-		GameObject[] array = null;
-		GameObject[] array2 = null;
-		GameObject[] array3 = null;
-		array = GameObject.FindGameObjectsWithTag("cpu");
-		array2 = GameObject.FindGameObjectsWithTag("bomber");
-		array3 = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)array, (Array)array2);
-		GameObject gameObject = null;
-		float num = float.PositiveInfinity;
-		foreach (GameObject gameObject2 in array3)
+		GameObject[] cpus = null;
+		GameObject[] bombers = null;
+		GameObject[] enemies = null;
+		cpus = GameObject.FindGameObjectsWithTag("cpu");
+		bombers = GameObject.FindGameObjectsWithTag("bomber");
+		enemies = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)cpus, (Array)bombers);
+		GameObject closest = null;
+		float closestDistance = float.PositiveInfinity;
+		foreach (GameObject enemy in enemies)
 		{
-			if (((UnityEngine.Object)gameObject2.transform).name.IndexOf("Bomb") > -1)
+			if (((UnityEngine.Object)enemy.transform).name.IndexOf("Bomb") > -1)
 			{
-				return gameObject2;
+				return enemy;
 			}
-			float num2 = Vector3.Distance(gameObject2.transform.position, transform.position);
-			if (num2 < num)
+			float distance = Vector3.Distance(enemy.transform.position, transform.position);
+			if (distance < closestDistance)
 			{
-				gameObject = gameObject2;
-				num = num2;
+				closest = enemy;
+				closestDistance = distance;
 			}
 		}
-		return gameObject;
+		return closest;
 	}
 	public void OnCollisionEnter(Collision collision)
 	{

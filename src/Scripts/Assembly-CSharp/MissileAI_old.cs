@@ -41,25 +41,25 @@ public class MissileAI_old : MonoBehaviour
 			UnityEngine.Object.Destroy(gameObject);
 			return;
 		}
-		object obj;
+		object pull;
 		if (!(GameManager.gameWind == 0f))
 		{
-			float num = rigidbody.velocity.x + GameState.xWind / 2;
+			float newX = rigidbody.velocity.x + GameState.xWind / 2;
 			Vector3 velocity = rigidbody.velocity;
-			velocity.x = num;
+			velocity.x = newX;
 			rigidbody.velocity = velocity;
-			float num2 = rigidbody.velocity.z + GameState.zWind / 2;
+			float newZ = rigidbody.velocity.z + GameState.zWind / 2;
 			velocity = rigidbody.velocity;
-			velocity.z = num2;
+			velocity.z = newZ;
 			rigidbody.velocity = velocity;
 		}
 		if (flytime < 2f)
 		{
 			flytime += Time.deltaTime;
 			transform.rotation = Quaternion.LookRotation(rigidbody.velocity);
-			float num3 = rigidbody.velocity.y + 0.1f;
+			float newY = rigidbody.velocity.y + 0.1f;
 			Vector3 velocity2 = rigidbody.velocity;
-			velocity2.y = num3;
+			velocity2.y = newY;
 			rigidbody.velocity = velocity2;
 		}
 		else if (enemytolookat == null)
@@ -69,42 +69,42 @@ public class MissileAI_old : MonoBehaviour
 			{
 				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Found enemy: ", ((UnityEngine.Object)enemytolookat.transform.root).name), "  "), enemytolookat.transform.position));
 			}
-			obj = RuntimeServices.InvokeBinaryOperator("op_Subtraction", marker1, transform.position);
-			rigidbody.AddForce((Vector3)obj);
+			pull = RuntimeServices.InvokeBinaryOperator("op_Subtraction", marker1, transform.position);
+			rigidbody.AddForce((Vector3)pull);
 		}
 		else
 		{
-			obj = enemytolookat.transform.position - transform.position;
-			float num4 = Vector3.Distance((Vector3)start_pos, transform.position);
-			rigidbody.AddForce((Vector3)RuntimeServices.InvokeBinaryOperator("op_Multiply", obj, num4));
+			pull = enemytolookat.transform.position - transform.position;
+			float distFromStart = Vector3.Distance((Vector3)start_pos, transform.position);
+			rigidbody.AddForce((Vector3)RuntimeServices.InvokeBinaryOperator("op_Multiply", pull, distFromStart));
 			transform.rotation = Quaternion.LookRotation(rigidbody.velocity);
 		}
 	}
 	public GameObject FindClosestEnemy()
 	{
-		GameObject[] array = null;
-		array = GameObject.FindGameObjectsWithTag("cpu");
-		GameObject gameObject = null;
-		float num = float.PositiveInfinity;
-		foreach (GameObject gameObject2 in array)
+		GameObject[] cpus = null;
+		cpus = GameObject.FindGameObjectsWithTag("cpu");
+		GameObject closest = null;
+		float closestDistance = float.PositiveInfinity;
+		foreach (GameObject enemy in cpus)
 		{
-			float num2 = Vector3.Distance(gameObject2.transform.position, transform.position);
-			if (num2 < num)
+			float distance = Vector3.Distance(enemy.transform.position, transform.position);
+			if (distance < closestDistance)
 			{
-				gameObject = gameObject2;
-				num = num2;
+				closest = enemy;
+				closestDistance = distance;
 			}
 		}
-		return gameObject;
+		return closest;
 	}
 	public void OnCollisionEnter(Collision collision)
 	{
-		object obj = null;
+		object contact = null;
 		object rotation = null;
 		object point = null;
-		obj = collision.contacts[0];
-		rotation = Quaternion.FromToRotation(Vector3.up, (Vector3)RuntimeServices.GetProperty(obj, "normal"));
-		point = RuntimeServices.GetProperty(obj, "point");
+		contact = collision.contacts[0];
+		rotation = Quaternion.FromToRotation(Vector3.up, (Vector3)RuntimeServices.GetProperty(contact, "normal"));
+		point = RuntimeServices.GetProperty(contact, "point");
 		objParent = GameObject.Find("Player");
 		objChild = GameObject.Find("Player/playerTurret/playerBarrel/shootFrom");
 		if (!RuntimeServices.EqualityOperator(objParent, null))
@@ -112,7 +112,7 @@ public class MissileAI_old : MonoBehaviour
 			UnityRuntimeServices.Invoke(objParent, "SendMessage", new object[] { "ExplosionPointPlayer", collision }, typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(objChild, "SendMessage", new object[] { "SetFireState", 1 }, typeof(MonoBehaviour));
 		}
-		Debug.Log(RuntimeServices.InvokeBinaryOperator("op_Addition", "Hit object: ", RuntimeServices.GetProperty(RuntimeServices.GetProperty(obj, "collider"), "name")));
+		Debug.Log(RuntimeServices.InvokeBinaryOperator("op_Addition", "Hit object: ", RuntimeServices.GetProperty(RuntimeServices.GetProperty(contact, "collider"), "name")));
 		GameManager.playerFired = false;
 		GameManager.playerProjectileInFlight = false;
 		destroyMe = true;

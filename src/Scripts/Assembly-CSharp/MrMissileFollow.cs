@@ -29,12 +29,12 @@ public class MrMissileFollow : MonoBehaviour
 			UnityEngine.Object.Destroy(gameObject);
 			return;
 		}
-		Vector3 vector = target.transform.TransformPoint(localPos);
-		if (Vector3.Distance(transform.position, vector) > 20)
+		Vector3 followPoint = target.transform.TransformPoint(localPos);
+		if (Vector3.Distance(transform.position, followPoint) > 20)
 		{
 			act_sharpness = Mathf.Lerp(0, sharpness, Time.deltaTime * 10);
-			float num = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", Time.deltaTime, act_sharpness));
-			transform.position = Vector3.Lerp(transform.position, vector, num);
+			float step = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", Time.deltaTime, act_sharpness));
+			transform.position = Vector3.Lerp(transform.position, followPoint, step);
 		}
 		transform.LookAt(target.transform, target.transform.up);
 	}

@@ -32,13 +32,13 @@ public class ProjectileAI : MonoBehaviour
 		{
 			if (!(GameManager.gameWind == 0f))
 			{
-				float num = rigidbody.velocity.x + GameState.xWind / 2;
+				float newX = rigidbody.velocity.x + GameState.xWind / 2;
 				Vector3 velocity = rigidbody.velocity;
-				velocity.x = num;
+				velocity.x = newX;
 				rigidbody.velocity = velocity;
-				float num2 = rigidbody.velocity.z + GameState.zWind / 2;
+				float newZ = rigidbody.velocity.z + GameState.zWind / 2;
 				velocity = rigidbody.velocity;
-				velocity.z = num2;
+				velocity.z = newZ;
 				rigidbody.velocity = velocity;
 			}
 			transform.rotation = Quaternion.LookRotation(rigidbody.velocity);
@@ -46,13 +46,13 @@ public class ProjectileAI : MonoBehaviour
 	}
 	public void OnCollisionEnter(Collision collision)
 	{
-		object obj = null;
-		object value = null;
-		object value2 = null;
-		obj = collision.contacts[0];
-		value = Quaternion.FromToRotation(Vector3.up, (Vector3)RuntimeServices.GetProperty(obj, "normal"));
-		value2 = RuntimeServices.GetProperty(obj, "point");
-		UnityEngine.Object.Instantiate(explosionLandSeaPrefab, (Vector3)value2, (Quaternion)value);
+		object contact = null;
+		object rotation = null;
+		object point = null;
+		contact = collision.contacts[0];
+		rotation = Quaternion.FromToRotation(Vector3.up, (Vector3)RuntimeServices.GetProperty(contact, "normal"));
+		point = RuntimeServices.GetProperty(contact, "point");
+		UnityEngine.Object.Instantiate(explosionLandSeaPrefab, (Vector3)point, (Quaternion)rotation);
 		objParent = GameObject.Find("Player");
 		objChild = GameObject.Find("Player/playerTurret/playerBarrel/shootFrom");
 		if (!RuntimeServices.EqualityOperator(objParent, null))
