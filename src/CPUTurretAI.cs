@@ -156,7 +156,7 @@ public class CPUTurretAI : MonoBehaviour
 		object[] everyTurret = null;
 		while (!checkedLocal)
 		{
-			everyTurret   =   Physics.OverlapSphere(transform.position,(float) 55);
+			everyTurret   =   Physics.OverlapSphere(transform.position,55f);
 					IEnumerator iter7 = UnityRuntimeServices.GetEnumerator(everyTurret);
 			while (iter7.MoveNext())
 			{
@@ -183,7 +183,7 @@ public class CPUTurretAI : MonoBehaviour
 		}
 		if (foundTurrets.length   ==    0)
 		{
-			everyTurret   =   Physics.OverlapSphere(Vector3.zero,(float) 210);
+			everyTurret   =   Physics.OverlapSphere(Vector3.zero,210f);
 					IEnumerator iter8 = UnityRuntimeServices.GetEnumerator(everyTurret);
 			while (iter8.MoveNext())
 			{

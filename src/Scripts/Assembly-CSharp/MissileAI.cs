@@ -62,7 +62,7 @@ public class MissileAI : MonoBehaviour
 			}
 			Vector3 facing = transform.TransformDirection(Vector3.forward);
 			Vector3 heading = absoluteTargetPoint - transform.position;
-			heading = Vector3.RotateTowards(facing, heading, rotationSpeed * 0.017453292f * Time.deltaTime, 3);
+			heading = Vector3.RotateTowards(facing, heading, rotationSpeed * Mathf.Deg2Rad * Time.deltaTime, 3);
 			rigidbody.AddForce(heading * (Time.deltaTime * flightspeed));
 			transform.rotation = Quaternion.LookRotation(heading);
 			if ((bool)(target) && Physics.Linecast(transform.position, absoluteTargetPoint, out hit) && hit.transform.root.name != target.root.name)
@@ -105,11 +105,11 @@ public class MissileAI : MonoBehaviour
 		float closestDistance = float.PositiveInfinity;
 		foreach (GameObject enemy in enemies)
 		{
-			if (((UnityEngine.Object)enemy.transform).name.IndexOf("Bomb") > -1)
+			if (enemy.transform.name.IndexOf("Bomb") > -1)
 			{
 				return enemy;
 			}
-			if (((UnityEngine.Object)enemy.transform).name.IndexOf("mrdrop") > -1)
+			if (enemy.transform.name.IndexOf("mrdrop") > -1)
 			{
 				return enemy;
 			}

@@ -44,11 +44,11 @@ public class MissileAI_Working : MonoBehaviour
 			else if ((bool)(FindClosestEnemy()))
 			{
 				target = FindClosestEnemy().transform;
-				Debug.Log(RuntimeServices.op_Addition("Found enemy: ", ((UnityEngine.Object)target.transform.root).name));
+				Debug.Log(RuntimeServices.op_Addition("Found enemy: ", target.transform.root.name));
 			}
 			Vector3 facing = transform.TransformDirection(Vector3.forward);
 			Vector3 heading = absoluteTargetPoint - transform.position;
-			heading = Vector3.RotateTowards(facing, heading, rotationSpeed * 0.017453292f * Time.deltaTime, 3);
+			heading = Vector3.RotateTowards(facing, heading, rotationSpeed * Mathf.Deg2Rad * Time.deltaTime, 3);
 			rigidbody.AddForce(heading * (flytime * 2));
 			if (flytime < 1f)
 			{
@@ -84,7 +84,7 @@ public class MissileAI_Working : MonoBehaviour
 		float closestDistance = float.PositiveInfinity;
 		foreach (GameObject enemy in enemies)
 		{
-			if (((UnityEngine.Object)enemy.transform).name.IndexOf("Bomb") > -1)
+			if (enemy.transform.name.IndexOf("Bomb") > -1)
 			{
 				return enemy;
 			}

@@ -67,7 +67,7 @@ public class MissileAI_old : MonoBehaviour
 			enemytolookat = FindClosestEnemy();
 			if (enemytolookat != null)
 			{
-				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Found enemy: ", ((UnityEngine.Object)enemytolookat.transform.root).name), "  "), enemytolookat.transform.position));
+				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Found enemy: ", enemytolookat.transform.root.name), "  "), enemytolookat.transform.position));
 			}
 			pull = RuntimeServices.InvokeBinaryOperator("op_Subtraction", marker1, transform.position);
 			rigidbody.AddForce((Vector3)pull);

@@ -17,7 +17,7 @@ public class MrMissileFollow : MonoBehaviour
 	}
 	public void Awake()
 	{
-		if ((bool)((UnityEngine.Object)target))
+		if ((bool)(target))
 		{
 			localPos = target.transform.InverseTransformPoint(transform.position);
 		}
