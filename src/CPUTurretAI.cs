@@ -230,15 +230,13 @@ public class CPUTurretAI : MonoBehaviour
 	
 	public  	void     SetPitch(object how, object tweak)
 	{
-		object	  option = how;
-
-		if      (RuntimeServices.EqualityOperator(option, "optimal" ))
+		if      (RuntimeServices.EqualityOperator(how, "optimal" ))
 		{
 			
 			barrelChild.eulerAngles   =   new Vector3(315, barrelChild.eulerAngles.y, barrelChild.eulerAngles.z);
 			shootFrom.eulerAngles     =   new Vector3(barrelChild.eulerAngles.x, shootFrom.eulerAngles.y, shootFrom.eulerAngles.z);
 		}
-		else if (RuntimeServices.EqualityOperator(option, "random" ))
+		else if (RuntimeServices.EqualityOperator(how, "random" ))
 		{
 			float   lowestPitch    =   360 + minAngle;
 			pitch       =   UnityRuntimeServices.Invoke(typeof(Random), "Range",new object[]{lowestPitch, 360}, typeof(MonoBehaviour));
@@ -248,7 +246,7 @@ public class CPUTurretAI : MonoBehaviour
 				shootFrom.eulerAngles     =   new Vector3(barrelChild.eulerAngles.x, shootFrom.eulerAngles.y, shootFrom.eulerAngles.z);
 			}
 		}
-		else if (RuntimeServices.EqualityOperator(option, "adjust" ))
+		else if (RuntimeServices.EqualityOperator(how, "adjust" ))
 		{
 			barrelChild.eulerAngles   =   new Vector3(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", barrelChild.eulerAngles.x, tweak)), barrelChild.eulerAngles.y, barrelChild.eulerAngles.z);
 			shootFrom.eulerAngles     =   new Vector3(barrelChild.eulerAngles.x, shootFrom.eulerAngles.y, shootFrom.eulerAngles.z);
@@ -259,14 +257,12 @@ public class CPUTurretAI : MonoBehaviour
 	{
 		if (GameManager.sel_diff   !=    0)
 		{
-			object	  option = mode;
-
-			if      (RuntimeServices.EqualityOperator(option, "random" ))
+			if      (RuntimeServices.EqualityOperator(mode, "random" ))
 			{
 				projectileShot   =   true;
 				muzzleVelocity   =   Random.Range(minMuzzleVelocity, maxMuzzleVelocity);
 			}
-			else if (RuntimeServices.EqualityOperator(option, "hunt" ))
+			else if (RuntimeServices.EqualityOperator(mode, "hunt" ))
 			{
 				object    maxVelocity         =   null;
 				object    minVelocity        =   null;
@@ -300,7 +296,7 @@ public class CPUTurretAI : MonoBehaviour
 				}
 				muzzleVelocity   =   UnityRuntimeServices.Invoke(typeof(Random), "Range",new object[]{minVelocity, maxVelocity}, typeof(MonoBehaviour));
 			}
-			else if (RuntimeServices.EqualityOperator(option, "march" ))
+			else if (RuntimeServices.EqualityOperator(mode, "march" ))
 			{
 				projectileShot   =   true;
 			}
