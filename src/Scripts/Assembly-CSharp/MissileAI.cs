@@ -93,14 +93,10 @@ public class MissileAI : MonoBehaviour
 	}
 	public GameObject FindClosestEnemy()
 	{
-		GameObject[] cpus = null;
-		GameObject[] bombers = null;
-		GameObject[] dropships = null;
-		GameObject[] enemies = null;
-		cpus = GameObject.FindGameObjectsWithTag("cpu");
-		bombers = GameObject.FindGameObjectsWithTag("bomber");
-		dropships = GameObject.FindGameObjectsWithTag("dropship");
-		enemies = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)(GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)cpus, (Array)bombers), (Array)dropships);
+		GameObject[] cpus = GameObject.FindGameObjectsWithTag("cpu");
+		GameObject[] bombers = GameObject.FindGameObjectsWithTag("bomber");
+		GameObject[] dropships = GameObject.FindGameObjectsWithTag("dropship");
+		GameObject[] enemies = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)(GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)cpus, (Array)bombers), (Array)dropships);
 		GameObject closest = null;
 		float closestDistance = float.PositiveInfinity;
 		foreach (GameObject enemy in enemies)
@@ -124,8 +120,7 @@ public class MissileAI : MonoBehaviour
 		{
 			return closest;
 		}
-		GameObject terrain = GameObject.Find("GameTerrain");
-		return terrain;
+		return GameObject.Find("GameTerrain");
 	}
 	public void OnCollisionEnter(Collision collision)
 	{

@@ -74,12 +74,9 @@ public class MissileAI_Working : MonoBehaviour
 	}
 	public GameObject FindClosestEnemy()
 	{
-		GameObject[] cpus = null;
-		GameObject[] bombers = null;
-		GameObject[] enemies = null;
-		cpus = GameObject.FindGameObjectsWithTag("cpu");
-		bombers = GameObject.FindGameObjectsWithTag("bomber");
-		enemies = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)cpus, (Array)bombers);
+		GameObject[] cpus = GameObject.FindGameObjectsWithTag("cpu");
+		GameObject[] bombers = GameObject.FindGameObjectsWithTag("bomber");
+		GameObject[] enemies = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), (Array)cpus, (Array)bombers);
 		GameObject closest = null;
 		float closestDistance = float.PositiveInfinity;
 		foreach (GameObject enemy in enemies)

@@ -82,8 +82,7 @@ public class MissileAI_old : MonoBehaviour
 	}
 	public GameObject FindClosestEnemy()
 	{
-		GameObject[] cpus = null;
-		cpus = GameObject.FindGameObjectsWithTag("cpu");
+		GameObject[] cpus = GameObject.FindGameObjectsWithTag("cpu");
 		GameObject closest = null;
 		float closestDistance = float.PositiveInfinity;
 		foreach (GameObject enemy in cpus)
@@ -99,12 +98,9 @@ public class MissileAI_old : MonoBehaviour
 	}
 	public void OnCollisionEnter(Collision collision)
 	{
-		object contact = null;
-		object rotation = null;
-		object point = null;
-		contact = collision.contacts[0];
-		rotation = Quaternion.FromToRotation(Vector3.up, (Vector3)RuntimeServices.GetProperty(contact, "normal"));
-		point = RuntimeServices.GetProperty(contact, "point");
+		object contact = collision.contacts[0];
+		object rotation = Quaternion.FromToRotation(Vector3.up, (Vector3)RuntimeServices.GetProperty(contact, "normal"));
+		object point = RuntimeServices.GetProperty(contact, "point");
 		objParent = GameObject.Find("Player");
 		objChild = GameObject.Find("Player/playerTurret/playerBarrel/shootFrom");
 		if (!RuntimeServices.EqualityOperator(objParent, null))

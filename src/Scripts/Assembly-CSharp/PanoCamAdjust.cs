@@ -7,22 +7,16 @@ public class PanoCamAdjust : MonoBehaviour
 {
 	public void Start()
 	{
-		float num;
-		Vector3 localPosition;
-		float num2;
-		Vector3 localPosition2;
 		if (GameManager.whichLevel == "RingLevel")
 		{
-			num = 5f;
-			localPosition = transform.localPosition;
-			localPosition.y = num;
+			Vector3 localPosition = transform.localPosition;
+			localPosition.y = 5f;
 			transform.localPosition = localPosition;
 			transform.Rotate(30f, 0f, 0f);
 			return;
 		}
-		num2 = 1.6f;
-		localPosition2 = transform.localPosition;
-		localPosition2.y = num2;
+		Vector3 localPosition2 = transform.localPosition;
+		localPosition2.y = 1.6f;
 		transform.localPosition = localPosition2;
 		transform.Rotate(0f, 0f, 0f);
 	}

@@ -46,12 +46,9 @@ public class ProjectileAI : MonoBehaviour
 	}
 	public void OnCollisionEnter(Collision collision)
 	{
-		object contact = null;
-		object rotation = null;
-		object point = null;
-		contact = collision.contacts[0];
-		rotation = Quaternion.FromToRotation(Vector3.up, (Vector3)RuntimeServices.GetProperty(contact, "normal"));
-		point = RuntimeServices.GetProperty(contact, "point");
+		object contact = collision.contacts[0];
+		object rotation = Quaternion.FromToRotation(Vector3.up, (Vector3)RuntimeServices.GetProperty(contact, "normal"));
+		object point = RuntimeServices.GetProperty(contact, "point");
 		UnityEngine.Object.Instantiate(explosionLandSeaPrefab, (Vector3)point, (Quaternion)rotation);
 		objParent = GameObject.Find("Player");
 		objChild = GameObject.Find("Player/playerTurret/playerBarrel/shootFrom");
