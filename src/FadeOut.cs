@@ -19,7 +19,7 @@ public class FadeOutAudio : MonoBehaviour
 
 	public void FadeOut()
 	{
-		((Component)this).audio.volume=Mathf.Lerp(0.5f, 0f, UnityEngine.Time.time - fadeStart);
+		audio.volume=Mathf.Lerp(0.5f, 0f, UnityEngine.Time.time - fadeStart);
 	}
 
 	public static void DoFadeOut()
@@ -45,19 +45,19 @@ public class FadeOutAudio : MonoBehaviour
 			int turret = GameManager.sel_turret;
 			if (turret == 1)
 			{
-				RuntimeServices.SetProperty(((Component)this).guiElement, "texture", spacemen);
+				RuntimeServices.SetProperty(guiElement, "texture", spacemen);
 			}
 			else if (turret == 2)
 			{
-				RuntimeServices.SetProperty(((Component)this).guiElement, "texture", reds);
+				RuntimeServices.SetProperty(guiElement, "texture", reds);
 			}
 			else if (turret == 3)
 			{
-				RuntimeServices.SetProperty(((Component)this).guiElement, "texture", goodguys);
+				RuntimeServices.SetProperty(guiElement, "texture", goodguys);
 			}
 			else if (turret == 4)
 			{
-				RuntimeServices.SetProperty(((Component)this).guiElement, "texture", tinmen);
+				RuntimeServices.SetProperty(guiElement, "texture", tinmen);
 			}
 		}
 
@@ -69,7 +69,7 @@ public class FadeOutAudio : MonoBehaviour
 		{
 			if (GameManager.instance.can_sfx())
 			{
-				((Component)this).audio.Play();
+				audio.Play();
 			}
 			LevelLoadFade.FadeAndLoadLevel("GameOptions", Color.black, 0.5f);
 		}
@@ -92,9 +92,9 @@ public class FadeOutAudio : MonoBehaviour
 
 		 public void Reset()
 		{
-			if (((UnityEngine.Object)((Component)this).renderer)!=null)
+			if (renderer!=null)
 			{
-				texture=(Texture2D)((Component)this).renderer.sharedMaterial.mainTexture;
+				texture=(Texture2D)renderer.sharedMaterial.mainTexture;
 			}
 		}
 
@@ -162,14 +162,14 @@ public class FadeOutAudio : MonoBehaviour
 
 		 public void OnMouseEnter()
 		{
-			RuntimeServices.SetProperty(((Component)this).guiElement, "texture", overStart);
+			RuntimeServices.SetProperty(guiElement, "texture", overStart);
 			mouseIn=true;
 		}
 
 		 public void OnMouseExit()
 		{
 			mouseIn=false;
-			RuntimeServices.SetProperty(((Component)this).guiElement, "texture", normalStart);
+			RuntimeServices.SetProperty(guiElement, "texture", normalStart);
 		}
 
 		 public void fade(bool dir)
@@ -177,28 +177,28 @@ public class FadeOutAudio : MonoBehaviour
 			object ratio = null;
 			if (dir)
 			{
-				if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(RuntimeServices.GetProperty(((Component)helpScreen).guiElement, "color"), "a"), 0.5f)))
+				if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(RuntimeServices.GetProperty(helpScreen.guiElement, "color"), "a"), 0.5f)))
 				{
 					timeLeft-=UnityEngine.Time.deltaTime;
 					ratio=timeLeft/fadeDuration;
 					object alpha = RuntimeServices.InvokeBinaryOperator("op_Subtraction", 0.5f, RuntimeServices.InvokeBinaryOperator("op_Division", ratio, 2));
-					object color = RuntimeServices.GetProperty(((Component)helpScreen).guiElement, "color");
+					object color = RuntimeServices.GetProperty(helpScreen.guiElement, "color");
 					RuntimeServices.SetProperty(color, "a", alpha);
-					UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(((Component)helpScreen).guiElement, "color", color) });
+					UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(helpScreen.guiElement, "color", color) });
 				}
 				else
 				{
 					timeLeft=fadeDuration;
 				}
 			}
-			else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.GetProperty(RuntimeServices.GetProperty(((Component)helpScreen).guiElement, "color"), "a"), 0)))
+			else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.GetProperty(RuntimeServices.GetProperty(helpScreen.guiElement, "color"), "a"), 0)))
 			{
 				timeLeft-=UnityEngine.Time.deltaTime;
 				ratio=timeLeft/fadeDuration;
 				object alpha = RuntimeServices.InvokeBinaryOperator("op_Division", ratio, 2);
-				object color = RuntimeServices.GetProperty(((Component)helpScreen).guiElement, "color");
+				object color = RuntimeServices.GetProperty(helpScreen.guiElement, "color");
 				RuntimeServices.SetProperty(color, "a", alpha);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(((Component)helpScreen).guiElement, "color", color) });
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(helpScreen.guiElement, "color", color) });
 			}
 			else
 			{
@@ -214,7 +214,7 @@ public class FadeOutAudio : MonoBehaviour
 		{
 			if (GameManager.instance.can_sfx())
 			{
-				((Component)this).audio.Play();
+				audio.Play();
 			}
 			if (!GameManager.DEMO)
 			{
@@ -247,10 +247,10 @@ public class FadeOutAudio : MonoBehaviour
 			Screen.lockCursor=false;
 			if (GameManager.instance.can_sfx())
 			{
-				float volume = ((Component)this).audio.volume;
-				((Component)this).audio.volume=0.9f;
-				((Component)this).audio.Play();
-				((Component)this).audio.volume=volume;
+				float volume = audio.volume;
+				audio.volume=0.9f;
+				audio.Play();
+				audio.volume=volume;
 			}
 			StartCoroutine_Auto(Waiting());
 		}
@@ -288,7 +288,7 @@ public class FadeOutAudio : MonoBehaviour
 	{
 		 public void OnMouseDown()
 		{
-			RuntimeServices.SetProperty(((Component)this).guiElement, "enabled", false);
+			RuntimeServices.SetProperty(guiElement, "enabled", false);
 		}
 
 	}
@@ -318,7 +318,7 @@ public class FadeOutAudio : MonoBehaviour
 		{
 			if (GameManager.instance.can_sfx())
 			{
-				((Component)this).audio.Play();
+				audio.Play();
 			}
 			LevelLoadFade.FadeAndLoadLevel("GameQuit", Color.black, 0.5f);
 		}
@@ -339,19 +339,19 @@ public class FadeOutAudio : MonoBehaviour
 		{
 			if (GameManager.instance.can_sfx())
 			{
-				((Component)this).audio.Play();
+				audio.Play();
 			}
 			LevelLoadFade.FadeAndLoadLevel("GameStart", Color.black, 0.5f);
 		}
 
 		 public void OnMouseEnter()
 		{
-			RuntimeServices.SetProperty(((Component)this).guiElement, "texture", overStart);
+			RuntimeServices.SetProperty(guiElement, "texture", overStart);
 		}
 
 		 public void OnMouseExit()
 		{
-			RuntimeServices.SetProperty(((Component)this).guiElement, "texture", normalStart);
+			RuntimeServices.SetProperty(guiElement, "texture", normalStart);
 		}
 
 	}
@@ -374,19 +374,19 @@ public class FadeOutAudio : MonoBehaviour
 		{
 			if (GameManager.instance.can_sfx())
 			{
-				((Component)this).audio.Play();
+				audio.Play();
 			}
 			StartAgain();
 		}
 
 		 public void OnMouseEnter()
 		{
-			RuntimeServices.SetProperty(((Component)this).guiElement, "texture", overStart);
+			RuntimeServices.SetProperty(guiElement, "texture", overStart);
 		}
 
 		 public void OnMouseExit()
 		{
-			RuntimeServices.SetProperty(((Component)this).guiElement, "texture", normalStart);
+			RuntimeServices.SetProperty(guiElement, "texture", normalStart);
 		}
 
 		 public void StartAgain()
@@ -472,7 +472,7 @@ public class FadeOutAudio : MonoBehaviour
 			Screen.showCursor=false;
 			if (GameManager.instance.can_sfx())
 			{
-				((Component)this).audio.Play();
+				audio.Play();
 			}
 			Application.LoadLevel(GameManager.whichLevel);
 		}
@@ -501,7 +501,7 @@ public class FadeOutAudio : MonoBehaviour
 
 		 public void Start()
 		{
-			((Component)this).guiText.material.color=Colour;
+			guiText.material.color=Colour;
 		}
 
 	}
@@ -595,7 +595,7 @@ public class FadeOutAudio : MonoBehaviour
 			Screen.showCursor=false;
 			if (GameManager.instance.can_sfx())
 			{
-				((Component)this).audio.Play();
+				audio.Play();
 			}
 			Application.LoadLevel(GameManager.whichLevel);
 		}
@@ -664,9 +664,9 @@ public class FadeOutAudio : MonoBehaviour
 
 		 public void Reset()
 		{
-			if (((UnityEngine.Object)((Component)this).renderer)!=null)
+			if (renderer!=null)
 			{
-				texture=(Texture2D)((Component)this).renderer.sharedMaterial.mainTexture;
+				texture=(Texture2D)renderer.sharedMaterial.mainTexture;
 			}
 		}
 
@@ -692,12 +692,12 @@ public class FadeOutAudio : MonoBehaviour
 
 		 public void OnMouseEnter()
 		{
-			RuntimeServices.SetProperty(((Component)this).guiElement, "texture", overStart);
+			RuntimeServices.SetProperty(guiElement, "texture", overStart);
 		}
 
 		 public void OnMouseExit()
 		{
-			RuntimeServices.SetProperty(((Component)this).guiElement, "texture", normalStart);
+			RuntimeServices.SetProperty(guiElement, "texture", normalStart);
 		}
 
 	}
@@ -706,7 +706,7 @@ public class FadeOutAudio : MonoBehaviour
 	{
 		 public void Update()
 		{
-			((Component)this).guiText.text=GameManager.gameScore.ToString();
+			guiText.text=GameManager.gameScore.ToString();
 		}
 
 	}
@@ -715,7 +715,7 @@ public class FadeOutAudio : MonoBehaviour
 	{
 		 public void Start()
 		{
-			((Component)this).guiText.text="v1.7.2 - UnRegistered";
+			guiText.text="v1.7.2 - UnRegistered";
 		}
 
 	}
