@@ -229,8 +229,7 @@ public partial class GameManager : MonoBehaviour
 
 	public void GrabUserSelectedLevel(int lvl)
 	{
-		int level_num = lvl;
-		switch (level_num)
+		switch (lvl)
 		{
 			case 1:
 				whichLevel = "AlpineLevel";
@@ -266,9 +265,8 @@ public partial class GameManager : MonoBehaviour
 
 	public int LevelNum(string lvl)
 	{
-		string levelName = lvl;
 		int levelNum=0;
-		switch (levelName)
+		switch (lvl)
 		{
 			case"AlpineLevel":
 				levelNum=1;
@@ -573,8 +571,7 @@ public partial class GameManager : MonoBehaviour
 	public void PickMeAnUnplayedRandomLevel(int num)
 	{
 		
-		int level_num = num;
-		switch (level_num)
+		switch (num)
 		{
 			case 1:
 				whichLevel = "AlpineLevel";
@@ -635,8 +632,7 @@ public partial class GameManager : MonoBehaviour
 			grabbedBonusIconsGOs = true;
 		}
 		
-		int f = (int)frame_num;
-		bonusNuke.guiTexture.texture.frame = f;
+		bonusNuke.guiTexture.texture.frame = frame_num;
 	}
 
 
@@ -648,8 +644,7 @@ public partial class GameManager : MonoBehaviour
 			grabbedBonusIconsGOs = true;
 		}
 		
-		int f = (int)frame_num;
-		bonusMissile.guiTexture.texture.frame = f;
+		bonusMissile.guiTexture.texture.frame = frame_num;
 	}
 
 	public void SetBonusIcon(string bunker, string state)
@@ -665,24 +660,19 @@ public partial class GameManager : MonoBehaviour
 				switch (bunker)
 				{
 					case "health":
-						int h = 1;
-						bonusHealth.guiTexture.texture.frame = h;
+						bonusHealth.guiTexture.texture.frame = 1;
 						break;
 					case "radar":
-						int r = 1;
-						bonusRadar.guiTexture.texture.frame = r;
+						bonusRadar.guiTexture.texture.frame = 1;
 						break;
 					case "shield":
-						int s = 1;
-						bonusShield.guiTexture.texture.frame = s;
+						bonusShield.guiTexture.texture.frame = 1;
 						break;
 					case "storerot":
-						int sr = 1;
-						bonusStoreRotate.guiTexture.texture.frame = sr;
+						bonusStoreRotate.guiTexture.texture.frame = 1;
 						break;
 					case "megahealth":
-						int mh = 1;
-						bonusMegaHealth.guiTexture.texture.frame = mh;
+						bonusMegaHealth.guiTexture.texture.frame = 1;
 						break;
 					default:
 						break;
@@ -692,24 +682,19 @@ public partial class GameManager : MonoBehaviour
 				switch (bunker)
 				{
 					case "health":
-						int h = 0;
-						bonusHealth.guiTexture.texture.frame = h;
+						bonusHealth.guiTexture.texture.frame = 0;
 						break;
 					case "radar":
-						int r = 0;
-						bonusRadar.guiTexture.texture.frame = r;
+						bonusRadar.guiTexture.texture.frame = 0;
 						break;
 					case "shield":
-						int s = 0;
-						bonusShield.guiTexture.texture.frame = s;
+						bonusShield.guiTexture.texture.frame = 0;
 						break;
 					case "storerot":
-						int sr = 0;
-						bonusStoreRotate.guiTexture.texture.frame = sr;
+						bonusStoreRotate.guiTexture.texture.frame = 0;
 						break;
 					case "megahealth":
-						int mh = 0;
-						bonusMegaHealth.guiTexture.texture.frame = mh;
+						bonusMegaHealth.guiTexture.texture.frame = 0;
 						break;
 					default:
 						break;
@@ -720,9 +705,8 @@ public partial class GameManager : MonoBehaviour
 
 	public int ReturnLevelNumber(string str)
 	{
-		string levelname = str;
 		int lvl = 0;
-		switch (levelname)
+		switch (str)
 		{
 			case "practice":
 				lvl = 0;
@@ -748,9 +732,8 @@ public partial class GameManager : MonoBehaviour
 	public string ReturnLevelText(int num)
 	{
 
-		int level = num;
 		string levelname = null;
-		switch (level)
+		switch (num)
 		{
 			case 0:
 				levelname = "practice";
