@@ -13,18 +13,17 @@ public class changeEnemies : MonoBehaviour
 
     public void Start()
     {
-        enemies[1] = ((GameObject)(GameObject.Find("menu_enemy_1")));
-        enemies[2] = ((GameObject)(GameObject.Find("menu_enemy_2")));
-        enemies[3] = ((GameObject)(GameObject.Find("menu_enemy_3")));
-        enemies[4] = ((GameObject)(GameObject.Find("menu_enemy_4")));
-        enemies[5] = ((GameObject)(GameObject.Find("menu_enemy_5")));
-        enemies[6] = ((GameObject)(GameObject.Find("menu_enemy_6")));
-        enemies[7] = ((GameObject)(GameObject.Find("menu_enemy_7")));
+        enemies[1] = GameObject.Find("menu_enemy_1");
+        enemies[2] = GameObject.Find("menu_enemy_2");
+        enemies[3] = GameObject.Find("menu_enemy_3");
+        enemies[4] = GameObject.Find("menu_enemy_4");
+        enemies[5] = GameObject.Find("menu_enemy_5");
+        enemies[6] = GameObject.Find("menu_enemy_6");
+        enemies[7] = GameObject.Find("menu_enemy_7");
         myTexture = ((Texture)(Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("menu_enemy_", GameManager.sel_enemies), "_sel"), typeof(Texture2D))));
-        Texture selTexture = myTexture;
         object enemy = enemies[GameManager.sel_enemies];
         object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
-        RuntimeServices.SetProperty(enemyGuiTexture, "texture", selTexture);
+        RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(enemy, "guiTexture", enemyGuiTexture) });
     }
 
@@ -55,80 +54,72 @@ public class changeEnemies : MonoBehaviour
         for (int i = 1; i < 8; i++)
         {
             myTexture = ((Texture)(Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("menu_enemy_", i), "_off"), typeof(Texture2D))));
-            Texture offTexture = myTexture;
             object enemy = enemies[i];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
-            RuntimeServices.SetProperty(enemyGuiTexture, "texture", offTexture);
+            RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(enemy, "guiTexture", enemyGuiTexture) });
         }
         var clickedName = name;
         if (clickedName == "menu_enemy_1")
         {
             myTexture = ((Texture)(Resources.Load("menu_enemy_1_sel", typeof(Texture2D))));
-            Texture selTexture = myTexture;
             object enemy = enemies[1];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
-            RuntimeServices.SetProperty(enemyGuiTexture, "texture", selTexture);
+            RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(enemy, "guiTexture", enemyGuiTexture) });
             GameManager.sel_enemies = 1;
         }
         else if (clickedName == "menu_enemy_2")
         {
             myTexture = ((Texture)(Resources.Load("menu_enemy_2_sel", typeof(Texture2D))));
-            Texture selTexture = myTexture;
             object enemy = enemies[2];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
-            RuntimeServices.SetProperty(enemyGuiTexture, "texture", selTexture);
+            RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(enemy, "guiTexture", enemyGuiTexture) });
             GameManager.sel_enemies = 2;
         }
         else if (clickedName == "menu_enemy_3")
         {
             myTexture = ((Texture)(Resources.Load("menu_enemy_3_sel", typeof(Texture2D))));
-            Texture selTexture = myTexture;
             object enemy = enemies[3];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
-            RuntimeServices.SetProperty(enemyGuiTexture, "texture", selTexture);
+            RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(enemy, "guiTexture", enemyGuiTexture) });
             GameManager.sel_enemies = 3;
         }
         else if (clickedName == "menu_enemy_4")
         {
             myTexture = ((Texture)(Resources.Load("menu_enemy_4_sel", typeof(Texture2D))));
-            Texture selTexture = myTexture;
             object enemy = enemies[4];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
-            RuntimeServices.SetProperty(enemyGuiTexture, "texture", selTexture);
+            RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(enemy, "guiTexture", enemyGuiTexture) });
             GameManager.sel_enemies = 4;
         }
         else if (clickedName == "menu_enemy_5")
         {
             myTexture = ((Texture)(Resources.Load("menu_enemy_5_sel", typeof(Texture2D))));
-            Texture selTexture = myTexture;
             object enemy = enemies[5];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
-            RuntimeServices.SetProperty(enemyGuiTexture, "texture", selTexture);
+            RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(enemy, "guiTexture", enemyGuiTexture) });
             GameManager.sel_enemies = 5;
         }
         else if (clickedName == "menu_enemy_6")
         {
             myTexture = ((Texture)(Resources.Load("menu_enemy_6_sel", typeof(Texture2D))));
-            Texture selTexture = myTexture;
             object enemy = enemies[6];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
-            RuntimeServices.SetProperty(enemyGuiTexture, "texture", selTexture);
+            RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(enemy, "guiTexture", enemyGuiTexture) });
             GameManager.sel_enemies = 6;
         }
         else if (clickedName == "menu_enemy_7")
         {
             myTexture = ((Texture)(Resources.Load("menu_enemy_7_sel", typeof(Texture2D))));
-            Texture selTexture = myTexture;
             object enemy = enemies[7];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
-            RuntimeServices.SetProperty(enemyGuiTexture, "texture", selTexture);
+            RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(enemy, "guiTexture", enemyGuiTexture) });
             GameManager.sel_enemies = 7;
         }
