@@ -37,12 +37,12 @@ public class GO_Scores : MonoBehaviour
         if (name == "menu_arrow_left2_off")
 
         {
-            GameManager.go_scores = ((int)((GameManager.go_scores - 1)));
+            GameManager.go_scores = GameManager.go_scores - 1;
         }
         if (name == "menu_arrow_right2_off")
 
         {
-            GameManager.go_scores = ((int)((GameManager.go_scores + 1)));
+            GameManager.go_scores = GameManager.go_scores + 1;
         }
         if (GameManager.go_scores > 1)
 

@@ -47,12 +47,12 @@ public class GO_Sound : MonoBehaviour
         if (name == "menu_arrow_left1_off")
 
         {
-            GameManager.go_sound = ((int)((GameManager.go_sound - 1)));
+            GameManager.go_sound = GameManager.go_sound - 1;
         }
         if (name == "menu_arrow_right1_off")
 
         {
-            GameManager.go_sound = ((int)((GameManager.go_sound + 1)));
+            GameManager.go_sound = GameManager.go_sound + 1;
         }
         if (GameManager.go_sound > 3)
 

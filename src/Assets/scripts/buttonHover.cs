@@ -17,12 +17,12 @@ public class buttonHover : MonoBehaviour
 
     public void OnMouseOver()
     {
-        this.guiTexture.texture = ((Texture)(hover));
+        this.guiTexture.texture = hover;
     }
 
     public void OnMouseExit()
     {
-        this.guiTexture.texture = ((Texture)(norm));
+        this.guiTexture.texture = norm;
     }
 
     public void Main()

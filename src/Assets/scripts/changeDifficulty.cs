@@ -35,12 +35,12 @@ public class changeDifficulty : MonoBehaviour
             if (name == "menu_arrow_left2_off")
 
             {
-                GameManager.sel_diff = ((int)((GameManager.sel_diff - 1)));
+                GameManager.sel_diff = GameManager.sel_diff - 1;
             }
             if (name == "menu_arrow_right2_off")
 
             {
-                GameManager.sel_diff = ((int)((GameManager.sel_diff + 1)));
+                GameManager.sel_diff = GameManager.sel_diff + 1;
             }
             if (GameManager.sel_diff > 4)
 
