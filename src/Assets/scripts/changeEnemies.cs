@@ -29,7 +29,7 @@ public class changeEnemies : MonoBehaviour
 
     public void OnMouseOver()
     {
-        if ((true != (name == RuntimeServices.op_Addition("menu_enemy_", GameManager.sel_enemies))))
+        if (name != RuntimeServices.op_Addition("menu_enemy_", GameManager.sel_enemies))
 
         {
             object numOfEnemy = name.Substring(11, 1);
@@ -40,7 +40,7 @@ public class changeEnemies : MonoBehaviour
 
     public void OnMouseExit()
     {
-        if ((true != (name == RuntimeServices.op_Addition("menu_enemy_", GameManager.sel_enemies))))
+        if (name != RuntimeServices.op_Addition("menu_enemy_", GameManager.sel_enemies))
 
         {
             object numOfEnemy = name.Substring(11, 1);
