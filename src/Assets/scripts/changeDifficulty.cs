@@ -111,24 +111,23 @@ public class changeDifficulty : MonoBehaviour
 
     public string ReturnLevelText(object num)
     {
-        object level = num;
-        if (RuntimeServices.EqualityOperator(level, 0))
+        if (RuntimeServices.EqualityOperator(num, 0))
         {
             return "practice";
         }
-        else if (RuntimeServices.EqualityOperator(level, 1))
+        else if (RuntimeServices.EqualityOperator(num, 1))
         {
             return "beginner";
         }
-        else if (RuntimeServices.EqualityOperator(level, 2))
+        else if (RuntimeServices.EqualityOperator(num, 2))
         {
             return "advance";
         }
-        else if (RuntimeServices.EqualityOperator(level, 3))
+        else if (RuntimeServices.EqualityOperator(num, 3))
         {
             return "expert";
         }
-        else if (RuntimeServices.EqualityOperator(level, 4))
+        else if (RuntimeServices.EqualityOperator(num, 4))
         {
             return "uberhell";
         }
