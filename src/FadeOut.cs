@@ -465,9 +465,8 @@ public class FadeOutAudio : MonoBehaviour
 			PlayerPrefs.SetInt("Game Arena", GameManager.sel_env);
 			GameManager.instance.ArePrefsSet();
 			RuntimeServices.SetProperty(GUIBackground.guiElement, "texture", loadingText);
-			int z = 10;
 			Vector3 position = GUIBackground.transform.position;
-			position.z=z;
+			position.z=10;
 			GUIBackground.transform.position=position;
 			Screen.showCursor=false;
 			if (GameManager.instance.can_sfx())
@@ -588,9 +587,8 @@ public class FadeOutAudio : MonoBehaviour
 			PlayerPrefs.SetInt("Game Arena", GameManager.sel_env);
 			GameManager.instance.ArePrefsSet();
 			RuntimeServices.SetProperty(GUIBackground.guiElement, "texture", loadingText);
-			int z = 10;
 			Vector3 position = GUIBackground.transform.position;
-			position.z=z;
+			position.z=10;
 			GUIBackground.transform.position=position;
 			Screen.showCursor=false;
 			if (GameManager.instance.can_sfx())
