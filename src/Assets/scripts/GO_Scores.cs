@@ -83,7 +83,7 @@ public class GO_Scores : MonoBehaviour
             if (RuntimeServices.ToBool((RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.GetProperty(RuntimeServices.GetProperty(item, "color"), "a"), 0f))))
 
             {
-                object alpha = RuntimeServices.InvokeBinaryOperator("op_Subtraction", RuntimeServices.GetProperty(RuntimeServices.GetProperty(item, "color"), "a"), ((Time.deltaTime * 5)));
+                object alpha = RuntimeServices.InvokeBinaryOperator("op_Subtraction", RuntimeServices.GetProperty(RuntimeServices.GetProperty(item, "color"), "a"), Time.deltaTime * 5);
                 object color = RuntimeServices.GetProperty(item, "color");
                 RuntimeServices.SetProperty(color, "a", alpha);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(item, "color", color) });
@@ -97,7 +97,7 @@ public class GO_Scores : MonoBehaviour
             if (RuntimeServices.ToBool((RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(RuntimeServices.GetProperty(item, "color"), "a"), 1f))))
 
             {
-                object alpha = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetProperty(RuntimeServices.GetProperty(item, "color"), "a"), ((Time.deltaTime * 5)));
+                object alpha = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetProperty(RuntimeServices.GetProperty(item, "color"), "a"), Time.deltaTime * 5);
                 object color = RuntimeServices.GetProperty(item, "color");
                 RuntimeServices.SetProperty(color, "a", alpha);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(item, "color", color) });
