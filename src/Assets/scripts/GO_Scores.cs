@@ -24,7 +24,7 @@ public class GO_Scores : MonoBehaviour
         {
             item.guiTexture.texture = item1;
         }
-        itemFade = ((Texture2D)(item.guiTexture.texture));
+        itemFade = (Texture2D)item.guiTexture.texture;
     }
 
     public void OnMouseUp()

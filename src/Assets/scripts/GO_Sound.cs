@@ -34,7 +34,7 @@ public class GO_Sound : MonoBehaviour
         {
             item.guiTexture.texture = item3;
         }
-        itemFade = ((Texture2D)(item.guiTexture.texture));
+        itemFade = (Texture2D)item.guiTexture.texture;
     }
 
     public void OnMouseUp()

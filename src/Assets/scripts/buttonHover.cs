@@ -12,7 +12,7 @@ public class buttonHover : MonoBehaviour
 
     public void Start()
     {
-        norm = ((Texture2D)(this.guiTexture.texture));
+        norm = (Texture2D)this.guiTexture.texture;
     }
 
     public void OnMouseOver()

@@ -19,7 +19,7 @@ public class changeDifficulty : MonoBehaviour
     public void Start()
     {
         SetImageToDisplay(false);
-        diffFade = ((Texture2D)(diff.guiTexture.texture));
+        diffFade = (Texture2D)diff.guiTexture.texture;
     }
 
     public void OnMouseUp()

@@ -20,7 +20,7 @@ public class changeEnemies : MonoBehaviour
         enemies[5] = GameObject.Find("menu_enemy_5");
         enemies[6] = GameObject.Find("menu_enemy_6");
         enemies[7] = GameObject.Find("menu_enemy_7");
-        myTexture = ((Texture)(Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("menu_enemy_", GameManager.sel_enemies), "_sel"), typeof(Texture2D))));
+        myTexture = (Texture)Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("menu_enemy_", GameManager.sel_enemies), "_sel"), typeof(Texture2D));
         object enemy = enemies[GameManager.sel_enemies];
         object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
         RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
@@ -33,7 +33,7 @@ public class changeEnemies : MonoBehaviour
 
         {
             object numOfEnemy = name.Substring(11, 1);
-            myTexture = ((Texture)(Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("menu_enemy_", numOfEnemy), "_on"), typeof(Texture2D))));
+            myTexture = (Texture)Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("menu_enemy_", numOfEnemy), "_on"), typeof(Texture2D));
             this.guiTexture.texture = myTexture;
         }
     }
@@ -44,7 +44,7 @@ public class changeEnemies : MonoBehaviour
 
         {
             object numOfEnemy = name.Substring(11, 1);
-            myTexture = ((Texture)(Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("menu_enemy_", numOfEnemy), "_off"), typeof(Texture2D))));
+            myTexture = (Texture)Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("menu_enemy_", numOfEnemy), "_off"), typeof(Texture2D));
             this.guiTexture.texture = myTexture;
         }
     }
@@ -53,7 +53,7 @@ public class changeEnemies : MonoBehaviour
     {
         for (int i = 1; i < 8; i++)
         {
-            myTexture = ((Texture)(Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("menu_enemy_", i), "_off"), typeof(Texture2D))));
+            myTexture = (Texture)Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("menu_enemy_", i), "_off"), typeof(Texture2D));
             object enemy = enemies[i];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
             RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
@@ -62,7 +62,7 @@ public class changeEnemies : MonoBehaviour
         var clickedName = name;
         if (clickedName == "menu_enemy_1")
         {
-            myTexture = ((Texture)(Resources.Load("menu_enemy_1_sel", typeof(Texture2D))));
+            myTexture = (Texture)Resources.Load("menu_enemy_1_sel", typeof(Texture2D));
             object enemy = enemies[1];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
             RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
@@ -71,7 +71,7 @@ public class changeEnemies : MonoBehaviour
         }
         else if (clickedName == "menu_enemy_2")
         {
-            myTexture = ((Texture)(Resources.Load("menu_enemy_2_sel", typeof(Texture2D))));
+            myTexture = (Texture)Resources.Load("menu_enemy_2_sel", typeof(Texture2D));
             object enemy = enemies[2];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
             RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
@@ -80,7 +80,7 @@ public class changeEnemies : MonoBehaviour
         }
         else if (clickedName == "menu_enemy_3")
         {
-            myTexture = ((Texture)(Resources.Load("menu_enemy_3_sel", typeof(Texture2D))));
+            myTexture = (Texture)Resources.Load("menu_enemy_3_sel", typeof(Texture2D));
             object enemy = enemies[3];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
             RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
@@ -89,7 +89,7 @@ public class changeEnemies : MonoBehaviour
         }
         else if (clickedName == "menu_enemy_4")
         {
-            myTexture = ((Texture)(Resources.Load("menu_enemy_4_sel", typeof(Texture2D))));
+            myTexture = (Texture)Resources.Load("menu_enemy_4_sel", typeof(Texture2D));
             object enemy = enemies[4];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
             RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
@@ -98,7 +98,7 @@ public class changeEnemies : MonoBehaviour
         }
         else if (clickedName == "menu_enemy_5")
         {
-            myTexture = ((Texture)(Resources.Load("menu_enemy_5_sel", typeof(Texture2D))));
+            myTexture = (Texture)Resources.Load("menu_enemy_5_sel", typeof(Texture2D));
             object enemy = enemies[5];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
             RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
@@ -107,7 +107,7 @@ public class changeEnemies : MonoBehaviour
         }
         else if (clickedName == "menu_enemy_6")
         {
-            myTexture = ((Texture)(Resources.Load("menu_enemy_6_sel", typeof(Texture2D))));
+            myTexture = (Texture)Resources.Load("menu_enemy_6_sel", typeof(Texture2D));
             object enemy = enemies[6];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
             RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
@@ -116,7 +116,7 @@ public class changeEnemies : MonoBehaviour
         }
         else if (clickedName == "menu_enemy_7")
         {
-            myTexture = ((Texture)(Resources.Load("menu_enemy_7_sel", typeof(Texture2D))));
+            myTexture = (Texture)Resources.Load("menu_enemy_7_sel", typeof(Texture2D));
             object enemy = enemies[7];
             object enemyGuiTexture = RuntimeServices.GetProperty(enemy, "guiTexture");
             RuntimeServices.SetProperty(enemyGuiTexture, "texture", myTexture);
