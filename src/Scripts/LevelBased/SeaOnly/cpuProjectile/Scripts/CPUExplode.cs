@@ -29,23 +29,20 @@ public class CPUExplode : MonoBehaviour
 		{
 			float windX = rigidbody.velocity.x + GameState.xWind / 2;
 			Vector3 velocity = rigidbody.velocity;
-			float assignedX = (velocity.x = windX);
-			Vector3 appliedX = (rigidbody.velocity = velocity);
+			velocity.x = windX;
+			rigidbody.velocity = velocity;
 			float windZ = rigidbody.velocity.z + GameState.zWind / 2;
-			appliedX = rigidbody.velocity;
-			float assignedZ = (appliedX.z = windZ);
-			Vector3 appliedZ = (rigidbody.velocity = appliedX);
+			velocity = rigidbody.velocity;
+			velocity.z = windZ;
+			rigidbody.velocity = velocity;
 		}
 	}
 
 	public void OnCollisionEnter(Collision collision)
 	{
-		object contact = null;
-		object rotation = null;
-		object point = null;
-		contact = collision.contacts[0];
-		rotation = Quaternion.FromToRotation(Vector3.up, (Vector3)RuntimeServices.GetProperty(contact, "normal"));
-		point = RuntimeServices.GetProperty(contact, "point");
+		object contact = collision.contacts[0];
+		object rotation = Quaternion.FromToRotation(Vector3.up, (Vector3)RuntimeServices.GetProperty(contact, "normal"));
+		object point = RuntimeServices.GetProperty(contact, "point");
 		if (RuntimeServices.EqualityOperator(RuntimeServices.GetProperty(collision.collider, "name"), "Player"))
 		{
 			UnityEngine.Object.Instantiate(explosionPlayerPrefab, (Vector3)point, (Quaternion)rotation);
@@ -78,9 +75,9 @@ public class CPUExplode : MonoBehaviour
 		UnityEngine.Object.Destroy(gameObject);
 	}
 
-	public void StoreParentName(object @string)
+	public void StoreParentName(object parentName)
 	{
-		parentsName = @string;
+		parentsName = parentName;
 	}
 
 	public void Main()
