@@ -25,7 +25,7 @@ public class TurretRotate : MonoBehaviour
 				GameManager.storeHRotationState = true;
 				GameManager.headingReset = false;
 				GameManager.instance.SetBonusIcon("storerot","on");
-				to = ((Transform)this.transform).localRotation;
+				to = transform.localRotation;
 				GameManager.playWhichTurretSound = "rotSaved";
 			}
 			else{
@@ -37,10 +37,10 @@ public class TurretRotate : MonoBehaviour
 	
 		if(GameManager.headingReset){
 
-			dif = Quaternion.Angle(((Transform)this.transform).localRotation, to);
+			dif = Quaternion.Angle(transform.localRotation, to);
 			
 			if(dif>0.02f){
-				((Transform)this.transform).localRotation = Quaternion.Lerp(((Transform)this.transform).localRotation, to, Time.deltaTime*5);
+				transform.localRotation = Quaternion.Lerp(transform.localRotation, to, Time.deltaTime*5);
 			}
 			else{
 				GameManager.instance.SetBonusIcon("storerot","off");
@@ -53,9 +53,9 @@ public class TurretRotate : MonoBehaviour
 			else if(Input.GetButton("FastModifier")) hspeed = 300;
 				
 			if(GameManager.go_mouse != 0){	
-				((Transform)this.transform).Rotate(new Vector3(0, Input.GetAxis("Heading")+Input.GetAxis("HeadingM"), 0) * hspeed * Time.deltaTime);
+				transform.Rotate(new Vector3(0, Input.GetAxis("Heading")+Input.GetAxis("HeadingM"), 0) * hspeed * Time.deltaTime);
 			}
-			else (((Transform)this.transform)).Rotate(new Vector3(0, Input.GetAxis("Heading"), 0) * hspeed * Time.deltaTime);
+			else transform.Rotate(new Vector3(0, Input.GetAxis("Heading"), 0) * hspeed * Time.deltaTime);
 		}
 		
 	} 
