@@ -15,9 +15,9 @@ public class GO_FPS : MonoBehaviour
 	
 	// Use this for initialization
 	public void Start () {	
-		int i = (int)GameManager.go_fps;
-		if(i==0)item.guiTexture.texture = item0;
-		else if(i==1)item.guiTexture.texture = item1;
+		int setting = GameManager.go_fps;
+		if(setting==0)item.guiTexture.texture = item0;
+		else if(setting==1)item.guiTexture.texture = item1;
 		
 		itemFade = (Texture2D)item.guiTexture.texture;
 	}
@@ -27,19 +27,19 @@ public class GO_FPS : MonoBehaviour
 			item.audio.Play();
 		}	
 		
-		if(((Object)this).name=="menu_arrow_left4_off"){	
+		if(name=="menu_arrow_left4_off"){	
 			GameManager.go_fps = GameManager.go_fps -1;
 		}
-		if(((Object)this).name=="menu_arrow_right4_off"){	
+		if(name=="menu_arrow_right4_off"){	
 			GameManager.go_fps = GameManager.go_fps +1;
 		}	
 		
 		if (GameManager.go_fps > 1) GameManager.go_fps = 0;
 		if(GameManager.go_fps < 0) GameManager.go_fps = 1;	
 		
-		int i = (int)GameManager.go_fps;
-		if(i==0)item.guiTexture.texture = item0;
-		else if(i==1)item.guiTexture.texture = item1;
+		int setting = GameManager.go_fps;
+		if(setting==0)item.guiTexture.texture = item0;
+		else if(setting==1)item.guiTexture.texture = item1;
 		
 		PlayerPrefs.SetInt("go_fps", GameManager.go_fps);
 		
@@ -60,10 +60,10 @@ public class GO_FPS : MonoBehaviour
 			 if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan",RuntimeServices.GetProperty(RuntimeServices.GetProperty(item,"color"), "a")
 				,0f)))
 			 {
-				 object opSub1 = (object)RuntimeServices.InvokeBinaryOperator("op_Subtraction",RuntimeServices.GetProperty(RuntimeServices.GetProperty(item,"color"), "a")
+				 object alpha = RuntimeServices.InvokeBinaryOperator("op_Subtraction",RuntimeServices.GetProperty(RuntimeServices.GetProperty(item,"color"), "a")
 					,Time.deltaTime * 5) ;
 			     object color = RuntimeServices.GetProperty(item,"color");
-				 RuntimeServices.SetProperty(color, "a", opSub1);
+				 RuntimeServices.SetProperty(color, "a", alpha);
 				
 			     UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(item,"color",color)});
 			 }
@@ -75,18 +75,17 @@ public class GO_FPS : MonoBehaviour
 			 if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan",RuntimeServices.GetProperty(RuntimeServices.GetProperty(item,"color"), "a")
 				,1f)))
 			 {
-				 object opAdd1 = (object)RuntimeServices.InvokeBinaryOperator("op_Addition",RuntimeServices.GetProperty(RuntimeServices.GetProperty(item,"color"), "a")
+				 object alpha = RuntimeServices.InvokeBinaryOperator("op_Addition",RuntimeServices.GetProperty(RuntimeServices.GetProperty(item,"color"), "a")
 					,Time.deltaTime * 5) ;
 			     object color = RuntimeServices.GetProperty(item,"color");
-				 RuntimeServices.SetProperty(color, "a", opAdd1);
+				 RuntimeServices.SetProperty(color, "a", alpha);
 				
 			     UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(item,"color",color)});
 			 }
 			 else {
 				fading = false;
-				int i1 = 1;
 			     object color = RuntimeServices.GetProperty(item,"color");
-				 RuntimeServices.SetProperty(color, "a", i1);
+				 RuntimeServices.SetProperty(color, "a", 1);
 				
 			     UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(item,"color",color)});
 			 }
