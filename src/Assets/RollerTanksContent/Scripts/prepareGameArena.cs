@@ -103,8 +103,7 @@ public class prepareGameArena : MonoBehaviour
 		int zones = zoneArray.length;
 		turretPlacement[0] = this.getRandomZoneNumber( zones, useZoneZero );
 		this.RandomPlayerPlacement( turretPlacement[0] );
-		object i = null;
-		i = 1;
+		object i = 1;
 		while ( Boo.Lang.Runtime.RuntimeServices.ToBool( Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator( "op_LessThanOrEqual", i, GameManager.sel_enemies ) ) )
 		{
 			turretPlacement[Boo.Lang.Runtime.RuntimeServices.UnboxInt32( i )] = this.getRandomZoneNumber( zones, useZoneZero );
@@ -147,8 +146,8 @@ public class prepareGameArena : MonoBehaviour
 		GameManager.instance.SetBonusIcon( "health", "on" );
 		GameManager.instance.SetBonusIcon( "megahealth", "off" );
 		GameManager.instance.SetBonusIcon( "shield", "off" );
-		object a = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator( "op_Multiply", GameManager.timeLeft, 0.25f );
-		bonusTimer = UnityScript.Lang.UnityRuntimeServices.Invoke( typeof( UnityEngine.Random ), "Range", new object[] { a, GameManager.timeLeft }, typeof( MonoBehaviour ) );
+		object minBonusTime = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator( "op_Multiply", GameManager.timeLeft, 0.25f );
+		bonusTimer = UnityScript.Lang.UnityRuntimeServices.Invoke( typeof( UnityEngine.Random ), "Range", new object[] { minBonusTime, GameManager.timeLeft }, typeof( MonoBehaviour ) );
 		allPlaced = true;
 		runBonusTimer = true;
 		GameManager.instance.StartGame();
@@ -180,7 +179,7 @@ public class prepareGameArena : MonoBehaviour
 
 	public void CreateZones()
 	{
-		mesh = (Mesh)(object)UnityScript.Lang.UnityRuntimeServices.ImplicitCast( Boo.Lang.Runtime.RuntimeServices.GetProperty( this.GetComponent( typeof( MeshFilter ) ), "mesh" ), typeof( Mesh ) );
+		mesh = (Mesh)UnityScript.Lang.UnityRuntimeServices.ImplicitCast( Boo.Lang.Runtime.RuntimeServices.GetProperty( this.GetComponent( typeof( MeshFilter ) ), "mesh" ), typeof( Mesh ) );
 		Bounds meshBounds = mesh.bounds;
 		float mapSizeDivTwo = meshBounds.size.x / 2;
 		float tenPercentSafety = mapSizeDivTwo / 3;
@@ -407,8 +406,7 @@ public class prepareGameArena : MonoBehaviour
 	public void RandomTowerPlacement( object zone, object id, object offset )
 	{
 		cpuPrefab = this.ReturnEnemy();
-		RaycastHit hit;
-		hit = default( RaycastHit );
+		RaycastHit hit = default( RaycastHit );
 		string col = "Nothing";
 		object newCPU = null;
 		int raycastHeight = 150;
@@ -425,11 +423,11 @@ public class prepareGameArena : MonoBehaviour
 			raycastPos = new Vector3( Boo.Lang.Runtime.RuntimeServices.UnboxSingle( Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator( "op_Addition", Boo.Lang.Runtime.RuntimeServices.GetProperty( zoneArray[Boo.Lang.Runtime.RuntimeServices.UnboxInt32( zone )], "x" ), randomXX ) ), raycastHeight, Boo.Lang.Runtime.RuntimeServices.UnboxSingle( Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator( "op_Addition", Boo.Lang.Runtime.RuntimeServices.GetProperty( zoneArray[Boo.Lang.Runtime.RuntimeServices.UnboxInt32( zone )], "y" ), randomYY ) ) );
 			if ( Physics.Raycast( raycastPos, Vector3.down, out hit, 250 ) )
 			{
-				col = (string)(object)UnityScript.Lang.UnityRuntimeServices.ImplicitCast( Boo.Lang.Runtime.RuntimeServices.GetProperty( hit.collider, "name" ), typeof( string ) );
+				col = (string)UnityScript.Lang.UnityRuntimeServices.ImplicitCast( Boo.Lang.Runtime.RuntimeServices.GetProperty( hit.collider, "name" ), typeof( string ) );
 				rPosition = new Vector3( hit.point.x, hit.point.y, hit.point.z );
 			}
 		}
-		newCPU = UnityEngine.Object.Instantiate( (UnityEngine.Object)(object)UnityScript.Lang.UnityRuntimeServices.ImplicitCast( cpuPrefab, typeof( UnityEngine.Object ) ), new Vector3( rPosition.x, rPosition.y * turretOffset, rPosition.z ), Quaternion.identity );
+		newCPU = UnityEngine.Object.Instantiate( (UnityEngine.Object)UnityScript.Lang.UnityRuntimeServices.ImplicitCast( cpuPrefab, typeof( UnityEngine.Object ) ), new Vector3( rPosition.x, rPosition.y * turretOffset, rPosition.z ), Quaternion.identity );
 		Boo.Lang.Runtime.RuntimeServices.SetProperty( newCPU, "name", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator( "op_Addition", "cpuTurret", id ) );
 		GameManager.cpuTurretTable.Add( Boo.Lang.Runtime.RuntimeServices.GetProperty( newCPU, "name" ), "" );
 		object helper = UnityScript.Lang.UnityRuntimeServices.Invoke( newCPU, "GetComponent", new object[] { typeof( CPUTurretAI ) }, typeof( MonoBehaviour ) );
@@ -452,8 +450,7 @@ public class prepareGameArena : MonoBehaviour
 
 	public void RandomPlayerPlacement( object zone )
 	{
-		RaycastHit hit;
-		hit = default( RaycastHit );
+		RaycastHit hit = default( RaycastHit );
 		string col = "Nothing";
 		object newPlayer = null;
 		int raycastHeight = 150;
@@ -470,11 +467,11 @@ public class prepareGameArena : MonoBehaviour
 			Vector3 raycastPos = new Vector3( Boo.Lang.Runtime.RuntimeServices.UnboxSingle( Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator( "op_Addition", Boo.Lang.Runtime.RuntimeServices.GetProperty( zoneArray[Boo.Lang.Runtime.RuntimeServices.UnboxInt32( zone )], "x" ), randomXX ) ), raycastHeight, Boo.Lang.Runtime.RuntimeServices.UnboxSingle( Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator( "op_Addition", Boo.Lang.Runtime.RuntimeServices.GetProperty( zoneArray[Boo.Lang.Runtime.RuntimeServices.UnboxInt32( zone )], "y" ), randomYY ) ) );
 			if ( Physics.Raycast( raycastPos, Vector3.down, out hit, 250 ) )
 			{
-				col = (string)(object)UnityScript.Lang.UnityRuntimeServices.ImplicitCast( Boo.Lang.Runtime.RuntimeServices.GetProperty( hit.collider, "name" ), typeof( string ) );
+				col = (string)UnityScript.Lang.UnityRuntimeServices.ImplicitCast( Boo.Lang.Runtime.RuntimeServices.GetProperty( hit.collider, "name" ), typeof( string ) );
 				rPosition = new Vector3( hit.point.x, hit.point.y, hit.point.z );
 			}
 		}
-		newPlayer = UnityEngine.Object.Instantiate( (UnityEngine.Object)playerobj, new Vector3( rPosition.x, rPosition.y * turretOffset, rPosition.z ), Quaternion.identity );
+		newPlayer = UnityEngine.Object.Instantiate( playerobj, new Vector3( rPosition.x, rPosition.y * turretOffset, rPosition.z ), Quaternion.identity );
 		UnityScript.Lang.UnityRuntimeServices.Invoke( Boo.Lang.Runtime.RuntimeServices.GetProperty( newPlayer, "transform" ), "LookAt", new object[] { new Vector3( 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle( Boo.Lang.Runtime.RuntimeServices.GetProperty( Boo.Lang.Runtime.RuntimeServices.GetProperty( Boo.Lang.Runtime.RuntimeServices.GetProperty( newPlayer, "transform" ), "position" ), "y" ) ), 0 ) }, typeof( MonoBehaviour ) );
 		Boo.Lang.Runtime.RuntimeServices.SetProperty( newPlayer, "name", "Player" );
 	}
@@ -484,15 +481,14 @@ public class prepareGameArena : MonoBehaviour
 		object i = null;
 		Vector2 bPos = default( Vector2 );
 		int arrayLen = bunkerArray.length;
-		RaycastHit hit;
-		hit = default( RaycastHit );
+		RaycastHit hit = default( RaycastHit );
 		object newRequest = null;
 		int looper = 0;
 		while ( looper < num )
 		{
 			i = UnityEngine.Random.Range( 0, arrayLen );
-			bool flag = false;
-			while ( !flag )
+			bool foundFreeSpot = false;
+			while ( !foundFreeSpot )
 			{
 				if ( !Boo.Lang.Runtime.RuntimeServices.EqualityOperator( bunkerPosition[Boo.Lang.Runtime.RuntimeServices.UnboxInt32( i )], 11 ) )
 				{
@@ -502,7 +498,7 @@ public class prepareGameArena : MonoBehaviour
 				{
 					bunkerPosition[Boo.Lang.Runtime.RuntimeServices.UnboxInt32( i )] = looper;
 					bPos = (Vector2)bunkerArray[Boo.Lang.Runtime.RuntimeServices.UnboxInt32( i )];
-					flag = true;
+					foundFreeSpot = true;
 				}
 			}
 			if ( Physics.Raycast( new Vector3( bPos.x, 100, bPos.y ), Vector3.down, out hit, 150 ) )
@@ -510,7 +506,7 @@ public class prepareGameArena : MonoBehaviour
 				rPosition = new Vector3( hit.point.x, hit.point.y + randomBunkerYOffset, hit.point.z );
 			}
 			Transform bunkerobj = this.GrabBunkerPrefab( bunker );
-			newRequest = UnityEngine.Object.Instantiate( (UnityEngine.Object)bunkerobj, rPosition, Quaternion.identity );
+			newRequest = UnityEngine.Object.Instantiate( bunkerobj, rPosition, Quaternion.identity );
 			Boo.Lang.Runtime.RuntimeServices.SetProperty( newRequest, "name", Boo.Lang.Runtime.RuntimeServices.op_Addition( Boo.Lang.Runtime.RuntimeServices.op_Addition( bunker, "Bunker" ), looper.ToString() ) );
 			if ( bunker == "health" )
 			{
@@ -540,25 +536,25 @@ public class prepareGameArena : MonoBehaviour
 		Vector3 pullVector = Vector3.zero;
 		for ( int i = 0; i < v.Length; i++ )
 		{
-			float XV = ( v[i] - position ).sqrMagnitude;
-			if ( XV > sqrRadius )
+			float sqrDistance = ( v[i] - position ).sqrMagnitude;
+			if ( sqrDistance > sqrRadius )
 			{
 				continue;
 			}
-			float FV = Mathf.Sqrt( XV );
-			float XN = prepareGameArena.niceFalloff( FV, inRadius );
-			pullVector += XN * n[i];
+			float distance = Mathf.Sqrt( sqrDistance );
+			float falloff = prepareGameArena.niceFalloff( distance, inRadius );
+			pullVector += falloff * n[i];
 		}
 		pullVector = pullVector.normalized;
 		for ( int i = 0; i < v.Length; i++ )
 		{
-			float XV = ( v[i] - position ).sqrMagnitude;
-			if ( XV > sqrRadius )
+			float sqrDistance = ( v[i] - position ).sqrMagnitude;
+			if ( sqrDistance > sqrRadius )
 			{
 				continue;
 			}
-			float FV = Mathf.Sqrt( XV );
-			float XN = prepareGameArena.niceFalloff( FV, inRadius );
+			float distance = Mathf.Sqrt( sqrDistance );
+			float falloff = prepareGameArena.niceFalloff( distance, inRadius );
 			v[i] = new Vector3( v[i].x, rPosition.y + pull, v[i].z );
 			rPulledPosition = v[i];
 		}
@@ -576,9 +572,8 @@ public class prepareGameArena : MonoBehaviour
 
 	public Transform GrabPlayerPrefab()
 	{
-		int sv = GameManager.sel_turret;
 		Transform ret = null;
-		switch ( sv )
+		switch ( GameManager.sel_turret )
 		{
 			case 1:
 				ret = playerPrefab1;
@@ -635,9 +630,8 @@ public class prepareGameArena : MonoBehaviour
 		{
 			tmpRand = UnityEngine.Random.Range( 1, 5 );
 		}
-		int sv = tmpRand;
 		Transform ret = null;
-		switch ( sv )
+		switch ( tmpRand )
 		{
 			case 1:
 				ret = cpuPrefab1;
