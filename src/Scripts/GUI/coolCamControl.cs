@@ -27,7 +27,7 @@ public class coolCamControl : MonoBehaviour
 		yMid = (cam.rect.yMax - cam.rect.yMin)  / 2;
 		xMid = (cam.rect.xMax - cam.rect.xMin) / 2 - 0.02f;
 		 
-		Color c = (Color)coolHUD.guiText.material.color;
+		Color c = coolHUD.guiText.material.color;
 
 		if(GameManager.instance.LevelNum(GameManager.whichLevel)==1)
 		   coolHUD.guiText.material.color = Color.black;
@@ -39,9 +39,9 @@ public class coolCamControl : MonoBehaviour
 		   coolHUD.guiText.material.color = c;
 		
 		
-		float a = 0.6f;
+		float alpha = 0.6f;
 		Color color = coolHUD.guiText.material.color;
-		color.a = a;
+		color.a = alpha;
 		coolHUD.guiText.material.color =  color;
 		
 	}
@@ -57,10 +57,10 @@ public class coolCamControl : MonoBehaviour
 				{
 					transform.position = (Vector3)Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(projectile,"transform"), "position");
 					
-					 float b = transform.position.y + deltaUp;
-					 Vector3 v1 = transform.position;
-					 v1.y = b;
-					 transform.position = v1;
+					 float raisedY = transform.position.y + deltaUp;
+					 Vector3 raised = transform.position;
+					 raised.y = raisedY;
+					 transform.position = raised;
 					
 					if(deltaUp < 6){
 						deltaUp += .1f;
@@ -102,8 +102,7 @@ public class coolCamControl : MonoBehaviour
 	}
 
 	public GameObject FindClosestEnemy() {
-		GameObject[] gos  = null;
-		gos = GameObject.FindGameObjectsWithTag("cpu");
+		GameObject[] gos  = GameObject.FindGameObjectsWithTag("cpu");
 
 		 GameObject closest = null;
 		 float distance = Mathf.Infinity;
