@@ -49,22 +49,22 @@ public class world2screen : MonoBehaviour
 				RaycastHit line = new RaycastHit();
 				if (Physics.Linecast(cam.transform.position, target.position, out line, mask.value))
 				{
-					if ((((line.transform)).name.IndexOf("turret")   >  (- 1)) || (((line.transform)).name.IndexOf("cpu")   >  (- 1)) || (((line.transform)).name.IndexOf("barrel")   >  (- 1)))
+					if ((line.transform.name.IndexOf("turret")   >  (- 1)) || (line.transform.name.IndexOf("cpu")   >  (- 1)) || (line.transform.name.IndexOf("barrel")   >  (- 1)))
 					{
-						float speed = Vector3.Distance(cam.transform.position, target.position);
-						if (old_dist  >  speed)
+						float distance = Vector3.Distance(cam.transform.position, target.position);
+						if (old_dist  >  distance)
 						{
-							old_dist   =   speed;
+							old_dist   =   distance;
 							RuntimeServices.SetProperty(GetComponent<GUIElement>(),"enabled", true);
-							((GUIText)GetComponent("GUIText")).text   =   (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(((target.tag)),"\nArmor: "), (object)GLscript.howMuchArmour),"%"));
+							((GUIText)GetComponent("GUIText")).text   =   (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(target.tag,"\nArmor: "), (object)GLscript.howMuchArmour),"%"));
 							Vector3 cord = cam.WorldToViewportPoint(target.position);
 							float   screen_x   =   Mathf.Lerp(transform.position.x, cord.x, Time.time);
 							Vector3 temp_vec   =   transform.position;
 							temp_vec.x   =   screen_x;
 							transform.position   =   temp_vec;
-							float   screen_z   =   Mathf.Lerp(transform.position.y, cord.y + 0.09f, Time.time);
+							float   screen_y   =   Mathf.Lerp(transform.position.y, cord.y + 0.09f, Time.time);
 							Vector3 temp_vec2  =   transform.position;
-							temp_vec2.y   =   screen_z;
+							temp_vec2.y   =   screen_y;
 							transform.position   =   temp_vec2;
 						}
 						else
