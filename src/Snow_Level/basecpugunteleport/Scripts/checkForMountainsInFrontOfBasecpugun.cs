@@ -15,8 +15,7 @@ public class CPUCheckForMountainsInFront : MonoBehaviour
 		Vector3 direction = transform.TransformDirection(Vector3.forward);
 		float x = transform.position.x;
 		float y = transform.position.y + 2f;
-		Vector3 position = transform.position;
-		Vector3 origin = new Vector3(x, y, position.z);
+		Vector3 origin = new Vector3(x, y, transform.position.z);
 		if (GameManager.whichLevel == "SnowLevel")
 		{
 			if (Physics.Raycast(origin, direction, out hitInfo, 40f))
