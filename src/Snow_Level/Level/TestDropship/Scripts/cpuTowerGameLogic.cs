@@ -114,7 +114,7 @@ public class CPUTowerGameLogic : MonoBehaviour
 
 	public void ApplyDamage(object damagePerHit)
 	{
-		bool flag = true;
+		bool notYetReplaced = true;
 		howMuchArmour = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", howMuchArmour, damagePerHit));
 		if (howMuchArmour < 0 && !amDead)
 		{
@@ -127,11 +127,11 @@ public class CPUTowerGameLogic : MonoBehaviour
 					{
 						if (RuntimeServices.EqualityOperator(GameManager.replaceTurret[i], name))
 						{
-							flag = false;
+							notYetReplaced = false;
 						}
 					}
 				}
-				if (flag)
+				if (notYetReplaced)
 				{
 					GameManager.dropshipMax = checked(GameManager.dropshipMax - 1);
 					GameManager.replaceTurret.Push(name);
@@ -147,7 +147,7 @@ public class CPUTowerGameLogic : MonoBehaviour
 
 	public void ApplyDamageFromPlayer(object damagePerHit)
 	{
-		bool flag = true;
+		bool notYetReplaced = true;
 		if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(damagePerHit, "", new object[1] { 0 }), 1))
 		{
 			GameManager.playWhichTurretSound = "radiusHit";
@@ -202,11 +202,11 @@ public class CPUTowerGameLogic : MonoBehaviour
 				{
 					if (RuntimeServices.EqualityOperator(GameManager.replaceTurret[i], name))
 					{
-						flag = false;
+						notYetReplaced = false;
 					}
 				}
 			}
-			if (flag)
+			if (notYetReplaced)
 			{
 				GameManager.dropshipMax = checked(GameManager.dropshipMax - 1);
 				GameManager.replaceTurret.Push(name);
