@@ -9,8 +9,8 @@ public partial class shieldAI : MonoBehaviour {
 
 	public IEnumerator fader(System.Object s) {
 		while(true) {
-			while((int)(((float)(shield))) < 100) {
-				shield = (((float)(shield)) + ((float)(1) * Time.deltaTime));
+			while((int)shield < 100) {
+				shield = shield + 1f * Time.deltaTime;
 				yield return null;
 			}
 			shield = 100;
@@ -34,7 +34,7 @@ public partial class shieldAI : MonoBehaviour {
 				lastHit = 4;
 			}
 			yield return null;
-			lastHit = (lastHit + ((float)(1) * Time.deltaTime));
+			lastHit = lastHit + 1f * Time.deltaTime;
 		}
 	}
 
