@@ -33,8 +33,7 @@ public class DisplayGUITurret : MonoBehaviour
     //method to update the displayed turret to the given turret number
     public void LoadInTurretToDisplay(System.Object turretNumber)
     {
-    	object model = turretNumber;
-    	switch(model)
+    	switch(turretNumber)
     	{
     		case 1:
     			guiTexture.texture = spacemen;
