@@ -48,20 +48,20 @@ public class CameraShake : UnityEngine.MonoBehaviour {
 			float tiltAmountThisFrame;
 			tiltAmountThisFrame = (UnityEngine.Time.time - this.tiltHitTime) * this.wobbleSpeed;
 			float newY;
-			newY = ((float) (this.originalPosition + UnityEngine.Mathf.Sin(wobbleAmountThisFrame) * this.wobbleDistance));
+			newY = this.originalPosition + UnityEngine.Mathf.Sin(wobbleAmountThisFrame) * this.wobbleDistance;
 			UnityEngine.Vector3 localPos;
 			localPos = this.transform.localPosition;
 			localPos.y = newY;
 			this.transform.localPosition = localPos;
 			float newZ;
-			newZ = ((float) (this.originalTilt + UnityEngine.Mathf.Sin(tiltAmountThisFrame / checked(this.numberOfWobbles * 2)) * this.tiltAmplifier));
+			newZ = this.originalTilt + UnityEngine.Mathf.Sin(tiltAmountThisFrame / checked(this.numberOfWobbles * 2)) * this.tiltAmplifier;
 			UnityEngine.Vector3 angles;
 			angles = this.transform.eulerAngles;
 			angles.z = newZ;
 			this.transform.eulerAngles = angles;
 			if (wobbleAmountThisFrame > (UnityEngine.Mathf.PI * 2))
 			{
-				this.hitTime = ((float) (UnityEngine.Time.time));
+				this.hitTime = UnityEngine.Time.time;
 				this.wobbleDistance *= this.distanceDecrease;
 				this.wobbleNumber = checked(this.wobbleNumber - 1);
 				if (this.wobbleNumber == 0)
@@ -86,8 +86,8 @@ public class CameraShake : UnityEngine.MonoBehaviour {
 			this.originalTilt = this.transform.eulerAngles.z;
 		}
 		this.isHit = true;
-		this.hitTime = ((float) (UnityEngine.Time.time));
-		this.tiltHitTime = ((float) (UnityEngine.Time.time));
+		this.hitTime = UnityEngine.Time.time;
+		this.tiltHitTime = UnityEngine.Time.time;
 		this.wobbleNumber = this.numberOfWobbles;
 		this.wobbleDistance = this.startingWobbleDistance;
 	}
@@ -99,16 +99,16 @@ public class CameraShake : UnityEngine.MonoBehaviour {
 	internal void ___initializer ()
 	{
 		this.isHit = false;
-		this.hitTime = ((float) (0));
-		this.tiltHitTime = ((float) (0));
-		this.originalPosition = ((float) (0));
-		this.originalTilt = ((float) (0));
-		this.wobbleDistance = ((float) (0));
+		this.hitTime = 0f;
+		this.tiltHitTime = 0f;
+		this.originalPosition = 0f;
+		this.originalTilt = 0f;
+		this.wobbleDistance = 0f;
 		this.wobbleNumber = 0;
-		this.startingWobbleDistance = ((float) (0.8f));
-		this.distanceDecrease = ((float) (0.5f));
-		this.wobbleSpeed = ((float) (55));
+		this.startingWobbleDistance = 0.8f;
+		this.distanceDecrease = 0.5f;
+		this.wobbleSpeed = 55f;
 		this.numberOfWobbles = 3;
-		this.tiltAmplifier = ((float) (1.8f));
+		this.tiltAmplifier = 1.8f;
 	}
 }

@@ -45,9 +45,9 @@ public class explodeAI : UnityEngine.MonoBehaviour {
 		contact = null;
 		object hitPoint;
 		hitPoint = null;
-		contact = collision.contacts[((int) (0))];
+		contact = collision.contacts[0];
 		hitPoint = Boo.Lang.Runtime.RuntimeServices.GetProperty(contact, "point");
-		UnityEngine.Object.Instantiate(((UnityEngine.Object) (this.explosionBombPrefab)), new UnityEngine.Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(hitPoint, "x")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.GetProperty(hitPoint, "y"), ((int) (2)))), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(hitPoint, "z"))), UnityEngine.Quaternion.identity);
+		UnityEngine.Object.Instantiate(this.explosionBombPrefab, new UnityEngine.Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(hitPoint, "x")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.GetProperty(hitPoint, "y"), 2)), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(hitPoint, "z"))), UnityEngine.Quaternion.identity);
 		UnityEngine.Collider[] colliders;
 		colliders = UnityEngine.Physics.OverlapSphere(((UnityEngine.Vector3) (hitPoint)), this.explosionRadius);
 		UnityEngine.Collider hit;
@@ -63,17 +63,17 @@ public class explodeAI : UnityEngine.MonoBehaviour {
 			{
 				closestPoint = hit.ClosestPointOnBounds(((UnityEngine.Vector3) (hitPoint)));
 				distance = UnityEngine.Vector3.Distance(closestPoint, ((UnityEngine.Vector3) (hitPoint)));
-				damage = ((float) (1f - ((float) UnityEngine.Mathf.Clamp01(distance / this.explosionRadius))));
+				damage = 1f - UnityEngine.Mathf.Clamp01(distance / this.explosionRadius);
 				damage *= this.explosionDamage;
-				damage = ((float) (UnityEngine.Mathf.Round(damage)));
+				damage = UnityEngine.Mathf.Round(damage);
 				if (hit.transform.gameObject.name.IndexOf("turret") > 1 || hit.transform.gameObject.name.IndexOf("player") > 1)
 				{
-					hit.transform.gameObject.SendMessage("ApplyDamage", ((object) (damage)));
+					hit.transform.gameObject.SendMessage("ApplyDamage", damage);
 				}
 			}
 			i++;
 		}
-		UnityEngine.Object.Destroy(((UnityEngine.Object) (this.gameObject)));
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 
 	public void Main ()

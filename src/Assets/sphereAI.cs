@@ -6,12 +6,12 @@ public class sphereAI : UnityEngine.MonoBehaviour {
 
 	public void destroy_sphere ()
 	{
-		UnityEngine.Object.Destroy(((UnityEngine.Object) (this.gameObject)));
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 
 	public void Update ()
 	{
-		this.transform.Rotate(UnityEngine.Vector3.up * UnityEngine.Time.deltaTime * ((int) (30)));
+		this.transform.Rotate(UnityEngine.Vector3.up * UnityEngine.Time.deltaTime * 30);
 	}
 
 	public void Main ()

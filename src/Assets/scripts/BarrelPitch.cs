@@ -22,7 +22,7 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 
 	private bool pitchReset;
 
-	private float temp_C;
+	private float storedAngle;
 
 	public BarrelPitch ()
 	{
@@ -44,7 +44,7 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 				GameManager.storePRotationState = true;
 				GameManager.pitchReset = false;
 				to = this.transform.localRotation;
-				temp_C = this.currentAngle;
+				storedAngle = this.currentAngle;
 			}
 			else
 			{
@@ -57,28 +57,28 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 			dif = UnityEngine.Quaternion.Angle(this.transform.localRotation, to);
 			if (dif > 0.02f)
 			{
-				this.transform.localRotation = UnityEngine.Quaternion.Lerp(this.transform.localRotation, to, UnityEngine.Time.deltaTime * ((int) (5)));
+				this.transform.localRotation = UnityEngine.Quaternion.Lerp(this.transform.localRotation, to, UnityEngine.Time.deltaTime * 5);
 			}
 			else
 			{
 				GameManager.pitchReset = false;
-				this.currentAngle = ((float) (temp_C));
-				publishPitch = -temp_C;
+				this.currentAngle = storedAngle;
+				publishPitch = -storedAngle;
 			}
 		}
 		else
 		{
 			if (UnityEngine.Input.GetButton("SlowModifier"))
 			{
-				this.tiltSpeed = ((float) (10f));
+				this.tiltSpeed = 10f;
 			}
 			else if (UnityEngine.Input.GetButton("FastModifier"))
 			{
-				this.tiltSpeed = ((float) (100f));
+				this.tiltSpeed = 100f;
 			}
 			else
 			{
-				this.tiltSpeed = ((float) (40f));
+				this.tiltSpeed = 40f;
 			}
 			if (UnityEngine.Input.GetButton("PitchUp"))
 			{
@@ -109,26 +109,26 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 			this.deltaAngle = this.tiltSpeed * UnityEngine.Time.deltaTime;
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(from, "mouse"))
 			{
-				this.deltaAngle = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", this.deltaAngle, ((int) (2)));
+				this.deltaAngle = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", this.deltaAngle, 2);
 			}
-			if (this.currentAngle < 0 && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", this.currentAngle, this.deltaAngle), ((int) (0)))))
+			if (this.currentAngle < 0 && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", this.currentAngle, this.deltaAngle), 0)))
 			{
 				this.currentAngle = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", this.currentAngle, this.deltaAngle));
-				publishPitch = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", publishPitch, Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", this.deltaAngle, ((int) (-1)))));
+				publishPitch = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", publishPitch, Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", this.deltaAngle, -1)));
 				this.transform.Rotate(((UnityEngine.Vector3) (Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityEngine.Vector3.right, this.deltaAngle))));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(this.shootFrom, "eulerAngles", new UnityEngine.Vector3(this.transform.eulerAngles.x, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(this.shootFrom, "eulerAngles"), "y")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(this.shootFrom, "eulerAngles"), "z"))));
 			}
 		}
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(pitchDir, "down"))
 		{
-			this.deltaAngle = this.tiltSpeed * ((int) (-1)) * UnityEngine.Time.deltaTime;
+			this.deltaAngle = this.tiltSpeed * -1 * UnityEngine.Time.deltaTime;
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(from, "mouse"))
 			{
-				this.deltaAngle = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", this.deltaAngle, ((int) (2)));
+				this.deltaAngle = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", this.deltaAngle, 2);
 			}
 			if (this.currentAngle > -80)
 			{
-				publishPitch = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", publishPitch, Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", this.deltaAngle, ((int) (-1)))));
+				publishPitch = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", publishPitch, Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", this.deltaAngle, -1)));
 				this.currentAngle = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", this.currentAngle, this.deltaAngle));
 				this.transform.Rotate(((UnityEngine.Vector3) (Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityEngine.Vector3.right, this.deltaAngle))));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(this.shootFrom, "eulerAngles", new UnityEngine.Vector3(this.transform.eulerAngles.x, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(this.shootFrom, "eulerAngles"), "y")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(this.shootFrom, "eulerAngles"), "z"))));
@@ -143,11 +143,11 @@ public class BarrelPitch : UnityEngine.MonoBehaviour {
 	internal void ___initializer ()
 	{
 		this.tiltSpeed = 50f;
-		this.maxAngle = 80f * ((int) (-1));
+		this.maxAngle = 80f * -1;
 		this.minAngle = 0;
 		this.currentAngle = 0f;
 		this.dif = 0f;
 		this.pitchReset = false;
-		this.temp_C = 0f;
+		this.storedAngle = 0f;
 	}
 }

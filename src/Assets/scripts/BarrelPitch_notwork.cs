@@ -44,15 +44,15 @@ public class BarrelPitch_notwork : UnityEngine.MonoBehaviour {
 		rotateDir = null;
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(pitchDir, "up"))
 		{
-			rotateDir = ((int) (1));
+			rotateDir = 1;
 		}
 		else
 		{
-			rotateDir = ((int) (-1));
+			rotateDir = -1;
 		}
 		this.deltaAngle = this.tiltSpeed * UnityEngine.Time.deltaTime;
 		this.remainingAngle = UnityEngine.Mathf.Abs((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(pitchDir, "up") ? this.maxAngle : this.minAngle) - this.currentAngle);
-		this.deltaAngle = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", ((float) (UnityEngine.Mathf.Min(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(this.deltaAngle), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(this.remainingAngle)))), rotateDir);
+		this.deltaAngle = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityEngine.Mathf.Min(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(this.deltaAngle), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(this.remainingAngle)), rotateDir);
 		this.currentAngle = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", this.currentAngle, this.deltaAngle));
 		this.transform.Rotate(((UnityEngine.Vector3) (Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityEngine.Vector3.right, this.deltaAngle))));
 		Boo.Lang.Runtime.RuntimeServices.SetProperty(this.shootFrom, "eulerAngles", new UnityEngine.Vector3(this.transform.eulerAngles.x, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(this.shootFrom, "eulerAngles"), "y")), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(this.shootFrom, "eulerAngles"), "z"))));
@@ -65,9 +65,9 @@ public class BarrelPitch_notwork : UnityEngine.MonoBehaviour {
 	internal void ___initializer ()
 	{
 		this.tiltRight = true;
-		this.tiltSpeed = ((float) (50f));
-		this.maxAngle = ((float) (15f));
-		this.minAngle = ((float) (-15f));
-		this.currentAngle = ((float) (0f));
+		this.tiltSpeed = 50f;
+		this.maxAngle = 15f;
+		this.minAngle = -15f;
+		this.currentAngle = 0f;
 	}
 }

@@ -41,7 +41,7 @@ public class FireProjectile : UnityEngine.MonoBehaviour {
 
 	public void Start ()
 	{
-		FireProjectile.muzzleVelocity = ((float) (40f));
+		FireProjectile.muzzleVelocity = 40f;
 		vel = FireProjectile.muzzleVelocity;
 		this.velocityGUI = UnityEngine.GameObject.Find("GUI/velocity");
 		UnityScript.Lang.UnityRuntimeServices.Invoke(this.velocityGUI, "SendMessage", new object[] {"SetVelocityTexture", FireProjectile.muzzleVelocity}, typeof(UnityEngine.MonoBehaviour));
@@ -123,15 +123,15 @@ public class FireProjectile : UnityEngine.MonoBehaviour {
 		}
 		if (UnityEngine.Input.GetButton("FastModifier"))
 		{
-			muzzSpeed = ((int) (300));
+			muzzSpeed = 300;
 		}
 		else if (UnityEngine.Input.GetButton("SlowModifier"))
 		{
-			muzzSpeed = ((int) (10));
+			muzzSpeed = 10;
 		}
 		else
 		{
-			muzzSpeed = ((int) (100));
+			muzzSpeed = 100;
 		}
 		if (GameManager.go_mouse != 0)
 		{
@@ -211,10 +211,10 @@ public class FireProjectile : UnityEngine.MonoBehaviour {
 	internal void ___initializer ()
 	{
 		this.vel = 40f;
-		this.maxMuzzleVelocity = ((float) (71f));
+		this.maxMuzzleVelocity = 71f;
 		this.muzzSpeed = 100;
-		this.initialSpeed = ((float) (1f));
-		this.maxTraceDistance = ((float) (200f));
+		this.initialSpeed = 1f;
+		this.maxTraceDistance = 200f;
 		this.mirrorDirection = true;
 	}
 

@@ -8,11 +8,11 @@ public class FogSelector : UnityEngine.MonoBehaviour {
 	{
 		if (GameManager.whichLevel == "RingLevel")
 		{
-			UnityEngine.RenderSettings.fog = ((bool) (false));
+			UnityEngine.RenderSettings.fog = false;
 		}
 		else
 		{
-			UnityEngine.RenderSettings.fog = ((bool) (true));
+			UnityEngine.RenderSettings.fog = true;
 		}
 	}
 
@@ -20,11 +20,11 @@ public class FogSelector : UnityEngine.MonoBehaviour {
 	{
 		if (GameManager.whichLevel == "RingLevel")
 		{
-			UnityEngine.RenderSettings.fog = ((bool) (false));
+			UnityEngine.RenderSettings.fog = false;
 		}
 		else
 		{
-			UnityEngine.RenderSettings.fog = ((bool) (true));
+			UnityEngine.RenderSettings.fog = true;
 		}
 	}
 

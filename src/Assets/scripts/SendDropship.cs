@@ -56,7 +56,7 @@ public class SendDropship : UnityEngine.MonoBehaviour {
 		count = 1;
 		while (!(done))
 		{
-			angle = UnityEngine.Physics.Raycast(dropCast, UnityEngine.Vector3.down, out hit, ((float) (250))) ? ((int) (UnityEngine.Vector3.Angle(hit.normal, desiredUp))) : 90;
+			angle = UnityEngine.Physics.Raycast(dropCast, UnityEngine.Vector3.down, out hit, 250f) ? ((int) (UnityEngine.Vector3.Angle(hit.normal, desiredUp))) : 90;
 			if (angle < 33 && hit.transform.gameObject.name.IndexOf("GameT") > -1)
 			{
 				done = true;
